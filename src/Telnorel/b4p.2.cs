@@ -457,19 +457,19 @@ namespace Telnorel {
                             // The pattern is split again from the current text rather than reusing
                             // the array from the checks, and its part count is kept next to it as
                             // a string.
-                            var__inidatei_phonepattern = (object)(((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text.Split("," .ToCharArray()));
+                            var__inidatei_phonepattern = (((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text.Split("," .ToCharArray()));
                             var__inidatei_phoneanzarray = Convert.ToString(((System.Array)(var__inidatei_phonepattern)).GetLength(0), cul);
                             varSwitchFlag1 = true;
                         }
                         else if (varSwitchExpr1 == "2")
                         {
-                            var__inidatei_smspattern = (object)(((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text.Split("," .ToCharArray()));
+                            var__inidatei_smspattern = (((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text.Split("," .ToCharArray()));
                             var__inidatei_smsanzarray = Convert.ToString(((System.Array)(var__inidatei_smspattern)).GetLength(0), cul);
                             varSwitchFlag1 = true;
                         }
                         else if (varSwitchExpr1 == "3")
                         {
-                            var__inidatei_emailpattern = (object)(((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text.Split("," .ToCharArray()));
+                            var__inidatei_emailpattern = (((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text.Split("," .ToCharArray()));
                             var__inidatei_emailanzarray = Convert.ToString(((System.Array)(var__inidatei_emailpattern)).GetLength(0), cul);
                             varSwitchFlag1 = true;
                         };

@@ -5,7 +5,6 @@ namespace Telnorel {
     using System.Windows.Forms;
 
 
-    using Basic;
     using bControls;
 
     using Telnorel.EnhancedControls;
