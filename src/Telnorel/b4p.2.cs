@@ -533,6 +533,7 @@ namespace Telnorel {
                             }
                         }
                         ((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text = var__main_siphone;
+                        var__main_spatterntextboxsave = var__main_siphone;
                         varSwitchFlag1 = true;
                     }
                     else if (varSwitchExpr1 == "2")
@@ -557,6 +558,7 @@ namespace Telnorel {
                             }
                         }
                         ((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text = var__main_sausgabe;
+                        var__main_spatterntextboxsave = var__main_sausgabe;
                         varSwitchFlag1 = true;
                     }
                     else if (varSwitchExpr1 == "3")
