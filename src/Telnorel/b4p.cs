@@ -206,6 +206,9 @@ namespace Telnorel
 	      if( Environment.OSVersion.Platform != PlatformID.WinCE ) 
 		      {cPPC = "false";}
 	      }
+      // Under Mono on Linux the URI "file:///dir/x.exe" gives "file:/dir": strip "file:" as well.
+      else if (b4pdir.StartsWith ("file:"))
+	      {b4pdir = b4pdir.Remove (0, 5);}
 
       var__main_args = args;
       // The order matters: initialize builds controls, _globals sets defaults, and only then can
