@@ -26,8 +26,7 @@ public class PatternTests
 				Assert.Equal(new[] { 240, 0 }, new[] { app.Left("pattern"), app.Left(page.list) });
 				app.ClickRowAndSlide(page.list, app.Rows(page.list).Length - 1);
 			}
-			app.ClickRowAndSlide("listhaupt", 2);
-			app.ClickRowAndSlide("listphone", 2);
+			OpenPhonePattern(app);
 			Assert.Empty(app.Click("patternbuttontest"));
 			Assert.Equal("LED 2 on,LED 2 off,LED 2 on,LED 2 off,LED 2 on,LED 2 off,LED 2 off", string.Join(",", app.Output.ToString().Split('\n').Select(line => line.Trim()).Where(line => line != "")));
 			app.Close("Yes", "No");
