@@ -59,7 +59,8 @@ public sealed class App : IDisposable
 		thread.Start();
 		ready.WaitOne();
 		List<string> texts = new List<string>();
-		Answer(texts, answers, () => texts.Count >= answers.Length && Ui(() => OpenBox() == null && Program.mainForm != null));
+		// Started once the main form is shown and no message box is still on the way out.
+		Answer(texts, answers, () => texts.Count >= answers.Length && Ui(() => Program.mainForm != null && !new System.Diagnostics.StackTrace().GetFrames().Any(frame => frame.GetMethod().DeclaringType == typeof(MessageBox))));
 		return texts;
 	}
 
