@@ -78,8 +78,7 @@ namespace Telnorel {
                 if (File.Exists(Path.Combine(b4pdir, _sepcode)).ToString(cul).ToLower(cul) == "true")
                 {
                     // The reader is stored in htStreams under a fixed key. Adding the same key
-                    // again throws, so the entry must be removed after reading, as is done below,
-                    // or a second call fails.
+                    // again throws, so the entry is removed after reading, or after an error, below.
                     htStreams.Add("_inidatei_con1", new CStreamReader(
                         Path.Combine(b4pdir, _sepcode), System.Text.Encoding.ASCII));
 
@@ -540,9 +539,8 @@ namespace Telnorel {
                         invar = ((StreamReader)this.htStreams["_inidatei_con1"]).ReadLine();
                         inzeile = (invar != null) ? invar : "@eof@";
                     }
-                    // The stream is closed and its key removed only when the whole file was read
-                    // without an exception. If an exception occurs while reading, the entry stays
-                    // in htStreams and the next call fails on Add.
+                    // The stream is closed and its key removed here once the whole file was read;
+                    // after an exception the handler below does the same.
                     if (this.htStreams.Contains("_inidatei_con1") == true)
                     {
                         ((IStream)this.htStreams["_inidatei_con1"]).Close();
@@ -555,6 +553,11 @@ namespace Telnorel {
             }
             catch (System.Exception exc_vBas)
             {
+                if (this.htStreams.Contains("_inidatei_con1") == true)
+                {
+                    ((IStream)this.htStreams["_inidatei_con1"]).Close();
+                    this.htStreams.Remove("_inidatei_con1");
+                }
                 ShowError(exc_vBas, "__inidatei_iniread");
                 var___inidatei_iniread = "";
             }
