@@ -204,8 +204,8 @@ namespace Telnorel
 				strInhalt = strInhalt.Replace(" ", "");
 
 				// The writer uses ASCII, so non-ASCII characters are written as "?". The false
-				// argument sets overwrite mode. Add throws if "_inidatei_con1" is still registered
-				// from a write that failed earlier.
+				// argument sets overwrite mode. A write that fails is unregistered by the handler
+				// below, so the next save can add "_inidatei_con1" again.
 				htStreams.Add("_inidatei_con1", new CStreamWriter(System.IO.Path.Combine(b4pdir, strPfadUndDateiname), false, Encoding.ASCII));
 				((System.IO.StreamWriter)htStreams["_inidatei_con1"]).WriteLine(strInhalt);
 				
@@ -221,6 +221,14 @@ namespace Telnorel
 			}
 			catch (Exception __error) 
 			{ 
+				if (htStreams.Contains("_inidatei_con1"))
+				{
+					IStream stream = (IStream)htStreams["_inidatei_con1"];
+					htStreams.Remove("_inidatei_con1");
+					// The failure is reported below; closing may fail the same way again.
+					try { stream.Close(); }
+					catch {}
+				}
 				ShowError(__error, "__inidatei_iniwrite");
 				return "";
 			}
