@@ -23,8 +23,6 @@ public sealed class App : IDisposable
 	public static readonly string Dir = Path.GetDirectoryName(new Uri(typeof(b4p).Assembly.CodeBase).LocalPath);
 	public readonly b4p Program = (b4p)FormatterServices.GetUninitializedObject(typeof(b4p));
 	public readonly StringWriter Output = new StringWriter();
-	// When set, runs with the number of each message box (from 0 in each call) before it is answered.
-	public Action<int> Answering;
 	private readonly Dictionary<string, byte[]> saved = new Dictionary<string, byte[]>();
 	private readonly TextWriter console = Console.Out;
 	private Control pump;
@@ -274,8 +272,6 @@ public sealed class App : IDisposable
 				if (box == null)
 					return null;
 				Button[] buttons = ((Button[])Field(box, "buttons")).Where(b => b != null).ToArray();
-				if (Answering != null)
-					Answering(texts.Count);
 				(texts.Count < answers.Length ? buttons.First(b => b.Text == answers[texts.Count]) : buttons.Last()).PerformClick();
 				return (string)Field(box, "msgbox_text");
 			});

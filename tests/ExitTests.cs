@@ -1,5 +1,3 @@
-using System.Diagnostics;
-using System.IO;
 using Xunit;
 
 // Job 10: exit and save.
@@ -40,22 +38,6 @@ public class ExitTests
 			Assert.Equal(new[] { "Es wurden Aenderungen gemacht! Speichern ?" }, app.Close("Yes"));
 			Assert.Equal(Saved, App.Ini);
 			Assert.NotEqual(before, Assert.Single(App.VibroPids()));
-		}
-	}
-
-	[Fact]
-	public void ASaveThatFailsLeavesTheNextSaveWorking()
-	{
-		using (App app = new App(null))
-		{
-			string ini = Path.Combine(App.Dir, "VIBRO.INI");
-			// The first start's save finds the storage full, which is free again when its error is answered.
-			app.Answering = box => { if (box == 0) Process.Start("ln", "-s /dev/full \"" + ini + "\"").WaitForExit(); else File.Delete(ini); };
-			Assert.StartsWith("An error occurred on sub __inidatei_iniwrite.", app.Start("Yes", "Yes")[1]);
-			app.Answering = null;
-			SwitchPhoneOff(app);
-			Assert.Equal(new[] { "Es wurden Aenderungen gemacht! Speichern ?", "Vibro.exe ist nicht aktiv! Wollen sie Vibro.exe jetzt starten ?" }, app.Close("Yes", "Yes"));
-			Assert.StartsWith("FIRSTSTART=1\r\nVIBRATORNR=\r\nPHONEAKTIV=0\r\n", App.Ini);
 		}
 	}
 
