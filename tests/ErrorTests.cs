@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Xunit;
 
-// Job 12: an error in a handler.
+// An error in a handler.
 public class ErrorTests
 {
 	[Fact]

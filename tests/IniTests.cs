@@ -1,6 +1,6 @@
 using Xunit;
 
-// Job 11: reading VIBRO.INI, each key by its own rules.
+// Reading VIBRO.INI, each key by its own rules.
 public class IniTests
 {
 	[Fact]

@@ -3,7 +3,7 @@ using System.IO;
 using System.Threading;
 using Xunit;
 
-// Jobs 8 and 9: the language and About.
+// The language and About.
 public class LanguageAboutTests
 {
 	[Fact]

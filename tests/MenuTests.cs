@@ -1,6 +1,6 @@
 using Xunit;
 
-// Jobs 3 and 4: the menus with their slide, and the active switches.
+// The menus with their slide, and the active switches.
 public class MenuTests
 {
 	[Fact]

@@ -1,6 +1,6 @@
 using Xunit;
 
-// Jobs 6 and 7: the profile page and the number page.
+// The profile page and the number page.
 public class PageTests
 {
 	[Fact]

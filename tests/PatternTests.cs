@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Job 5: the pattern page and the checks it rests on.
+// The pattern page and the checks it rests on.
 public class PatternTests
 {
 	static void OpenPhonePattern(App app)

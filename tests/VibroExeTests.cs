@@ -1,7 +1,7 @@
 using System.IO;
 using Xunit;
 
-// Job 2: VIBRO.EXE's status, start and stop.
+// VIBRO.EXE's status, start and stop.
 public class VibroExeTests
 {
 	[Fact]
