@@ -17,7 +17,6 @@ namespace Telnorel {
         /// than thrown.
         /// </summary>
         private String __inidatei_iniread() {
-            String var___inidatei_iniread = "";
             String key = "";
             String value = "";
             String index = "";
@@ -25,11 +24,11 @@ namespace Telnorel {
             String phoneItem = "";
             String smsItem = "";
             String emailItem = "";
-            String _sepcode = "";
-            String invar;
-            String inzeile;
-            bool exitssel;
-            String exitselvar;
+            String path = "";
+            String nextLine;
+            String line;
+            bool handled;
+            String selection;
             double counter, ende;
             try
             {
@@ -38,7 +37,7 @@ namespace Telnorel {
                 // Public  _inidatei_iniread()
                 // Liest die Initialisierungsdatei
                 // ##################################################
-                _sepcode = b4pdir + "\\VIBRO.INI";
+                path = b4pdir + "\\VIBRO.INI";
 
                 // Defaults are assigned before the file is checked, so a missing file or a missing
                 // key leaves these values in effect. VIBRATORNR gets no default here and keeps
@@ -65,57 +64,56 @@ namespace Telnorel {
                 // equal the pattern's length, so every place that replaces a pattern also
                 // recomputes its count.
                 var__inidatei_phonepattern = new String[] { "500", "500" };
-                var__inidatei_phoneanzarray = ((String[])this.var__inidatei_phonepattern).GetLength(0).ToString(cul);
+                var__inidatei_phoneanzarray = this.var__inidatei_phonepattern.GetLength(0).ToString(cul);
                 var__inidatei_smspattern = new String[] { "200", "200" };
-                var__inidatei_smsanzarray = ((String[])this.var__inidatei_smspattern).GetLength(0).ToString(cul);
+                var__inidatei_smsanzarray = this.var__inidatei_smspattern.GetLength(0).ToString(cul);
                 var__inidatei_emailpattern = new String[] { "200", "200" };
                 var__inidatei_emailanzarray =
-                    ((String[])this.var__inidatei_emailpattern).GetLength(0).ToString(cul);
+                    this.var__inidatei_emailpattern.GetLength(0).ToString(cul);
 
-                // The existence check is done by comparing the boolean's text with "true".
-                // _sepcode already holds a full path, so Path.Combine returns it unchanged and
-                // b4pdir is not prefixed twice.
-                if (File.Exists(Path.Combine(b4pdir, _sepcode)).ToString(cul).ToLower(cul) == "true")
+                // path already holds a full path, so Path.Combine returns it unchanged and b4pdir
+                // is not prefixed twice.
+                if (File.Exists(Path.Combine(b4pdir, path)))
                 {
                     // The reader is stored in htStreams under a fixed key. Adding the same key
                     // again throws, so the entry is removed after reading, or after an error, below.
                     htStreams.Add("_inidatei_con1", new CStreamReader(
-                        Path.Combine(b4pdir, _sepcode), System.Text.Encoding.ASCII));
+                        Path.Combine(b4pdir, path), System.Text.Encoding.ASCII));
 
-                    invar = ((StreamReader)this.htStreams["_inidatei_con1"]).ReadLine();
+                    nextLine = ((StreamReader)this.htStreams["_inidatei_con1"]).ReadLine();
                     // A null from ReadLine at end of file is mapped to the "@eof@" marker that
                     // ends the loop. A file line that reads exactly "@eof@" also stops reading
                     // early.
-                    inzeile = invar == null ? "@eof@" : invar;
-                    while (LCompareEqual(inzeile, "@eof@") == false)
+                    line = nextLine == null ? "@eof@" : nextLine;
+                    while (LCompareEqual(line, "@eof@") == false)
                     {
 
                         // The position is kept as text and parsed again wherever it is used. Only
                         // the first "=" splits the line, so a value may itself contain "=".
-                        position = inzeile.IndexOf("=", 0).ToString(cul);
+                        position = line.IndexOf("=", 0).ToString(cul);
 
                         if (LCompareEqual(position, (-1d).ToString(cul)) == false)
                         {
-                            key = this.Other.SubString(inzeile, 0, (int)(position == "" ? 0 : double.Parse(position, cul))).ToUpper(cul).Replace(" ", "");
+                            key = this.Other.SubString(line, 0, (int)(position == "" ? 0 : double.Parse(position, cul))).ToUpper(cul).Replace(" ", "");
                             // The length passed here is one larger than the text left after "=";
-                            // whether this is safe depends on Other.SubString. All spaces are
+                            // Other.SubString stops at the end of the line. All spaces are
                             // stripped, so "500, 500" and "500,500" read the same.
-                            value = this.Other.SubString(inzeile, (int)((position == "" ? 0 : double.Parse(position, cul)) + 1), (int)(inzeile.Length - (position == "" ? 0 : double.Parse(position, cul)))).Replace(" ", "");
-                            exitssel = false;
-                            exitselvar = key;
+                            value = this.Other.SubString(line, (int)((position == "" ? 0 : double.Parse(position, cul)) + 1), (int)(line.Length - (position == "" ? 0 : double.Parse(position, cul)))).Replace(" ", "");
+                            handled = false;
+                            selection = key;
                             // The loop around the switch runs once: once a key has a value it is
                             // non-empty, so the exit test is met on the first pass, whether or not
                             // the key matched a case.
                             while (true)
                             {
-                                switch (exitselvar)
+                                switch (selection)
                                 {
                                     case "FIRSTSTART":
 
                                         // An empty or non-numeric FIRSTSTART sets "1", not the
                                         // default "0". A line with a bad value therefore differs
                                         // from a missing line.
-                                        if (LCompareEqual(value, "") == false && this.Other.IsNumber(value).ToLower(cul) == "true")
+                                        if (LCompareEqual(value, "") == false && this.Other.IsNumber(value) == "true")
                                         {
                                             var__inidatei_firststart = value;
                                         }
@@ -124,11 +122,11 @@ namespace Telnorel {
                                             var__inidatei_firststart = "1";
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "VIBRATORNR":
 
-                                        if (LCompareEqual(value, "") == false && this.Other.IsNumber(value).ToLower(cul) == "true")
+                                        if (LCompareEqual(value, "") == false && this.Other.IsNumber(value) == "true")
                                         {
                                             var__inidatei_vibratornr = value;
                                         }
@@ -137,7 +135,7 @@ namespace Telnorel {
                                             var__inidatei_vibratornr = "1";
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "PHONEAKTIV":
 
@@ -152,7 +150,7 @@ namespace Telnorel {
                                             var__inidatei_phoneaktiv = "0";
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "PHONEPROFILENORMAL":
 
@@ -165,7 +163,7 @@ namespace Telnorel {
                                             var__inidatei_phoneprofilenormal = "0";
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "PHONEPROFILESILENT":
 
@@ -178,7 +176,7 @@ namespace Telnorel {
                                             var__inidatei_phoneprofilesilent = "0";
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "PHONEPROFILEVIBRATE":
 
@@ -191,7 +189,7 @@ namespace Telnorel {
                                             var__inidatei_phoneprofilevibrate = "0";
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "PHONEPATTERN":
 
@@ -203,18 +201,18 @@ namespace Telnorel {
                                         {
                                             var__inidatei_phonepattern = value.Split(",".ToCharArray());
                                             index = "0";
-                                            ende = ((String[])var__inidatei_phonepattern).GetLength(0) - 1;
+                                            ende = var__inidatei_phonepattern.GetLength(0) - 1;
                                             counter = double.Parse(index, cul);
                                             while (counter <= ende)
                                             {
-                                                phoneItem = ((String[])var__inidatei_phonepattern)[(int)(index == "" ? 0 : double.Parse(index, cul))];
+                                                phoneItem = var__inidatei_phonepattern[(int)(index == "" ? 0 : double.Parse(index, cul))];
                                                 // The first non-numeric item shows one message,
                                                 // resets the phone pattern to the 500/500 default
                                                 // and stops checking the rest.
                                                 if (this.Other.IsNumber(phoneItem == null ? "" : phoneItem) == "false")
                                                 {
 
-                                                    ((int)(MessageBox.Show("INI-File error 03. See Help", var__inidatei_csappname, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul);
+                                                    MessageBox.Show("INI-File error 03. See Help", var__inidatei_csappname, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                                                     this.var__inidatei_phonepattern =
                                                         new String[] { "500", "500" };
                                                     break;
@@ -226,14 +224,14 @@ namespace Telnorel {
                                         else
                                         {
 
-                                            ((int)(MessageBox.Show("INI-File error 04. See Help", var__inidatei_csappname, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul);
+                                            MessageBox.Show("INI-File error 04. See Help", var__inidatei_csappname, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                                             this.var__inidatei_phonepattern =
                                                 new String[] { "500", "500" };
                                         }
                                         // Recomputed after every branch so the count matches the
                                         // pattern that was finally kept.
-                                        var__inidatei_phoneanzarray = ((String[])var__inidatei_phonepattern).GetLength(0).ToString(cul);
-                                        exitssel = true;
+                                        var__inidatei_phoneanzarray = var__inidatei_phonepattern.GetLength(0).ToString(cul);
+                                        handled = true;
                                         break;
                                     case "SMSAKTIV":
 
@@ -246,7 +244,7 @@ namespace Telnorel {
                                             var__inidatei_smsaktiv = "0";
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "SMSALTERNATIVE":
 
@@ -259,7 +257,7 @@ namespace Telnorel {
                                             var__inidatei_smsalternative = "0";
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "SMSPROFILENORMAL":
 
@@ -272,7 +270,7 @@ namespace Telnorel {
                                             var__inidatei_smsprofilenormal = "0";
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "SMSPROFILESILENT":
 
@@ -285,7 +283,7 @@ namespace Telnorel {
                                             var__inidatei_smsprofilesilent = "0";
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "SMSPROFILEVIBRATE":
 
@@ -298,7 +296,7 @@ namespace Telnorel {
                                             var__inidatei_smsprofilevibrate = "0";
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "SMSREPEATPATTERN":
 
@@ -324,7 +322,7 @@ namespace Telnorel {
                                             }
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "SMSPROFILETIME":
 
@@ -350,7 +348,7 @@ namespace Telnorel {
                                             }
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "SMSPATTERN":
 
@@ -358,17 +356,17 @@ namespace Telnorel {
                                         {
                                             var__inidatei_smspattern = value.Split(",".ToCharArray());
                                             index = "0";
-                                            ende = ((String[])var__inidatei_smspattern).GetLength(0) - 1;
+                                            ende = var__inidatei_smspattern.GetLength(0) - 1;
                                             counter = double.Parse(index, cul);
                                             while (counter <= ende)
                                             {
-                                                smsItem = ((String[])var__inidatei_smspattern)[(int)(index == "" ? 0 : double.Parse(index, cul))];
+                                                smsItem = var__inidatei_smspattern[(int)(index == "" ? 0 : double.Parse(index, cul))];
                                                 // Unlike the SMS default of 200/200, a bad or empty
                                                 // SMS pattern is reset to 500/500.
                                                 if (this.Other.IsNumber(smsItem == null ? "" : smsItem) == "false")
                                                 {
 
-                                                    ((int)(MessageBox.Show("INI-File error 05. See Help", var__inidatei_csappname, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul);
+                                                    MessageBox.Show("INI-File error 05. See Help", var__inidatei_csappname, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                                                     this.var__inidatei_smspattern =
                                                         new String[] { "500", "500" };
                                                     break;
@@ -380,14 +378,14 @@ namespace Telnorel {
                                         else
                                         {
 
-                                            ((int)(MessageBox.Show("INI-File error 06. See Help", var__inidatei_csappname, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul);
+                                            MessageBox.Show("INI-File error 06. See Help", var__inidatei_csappname, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                                             this.var__inidatei_smspattern =
                                                 new String[] { "500", "500" };
                                         }
                                         // Recomputed after every branch so the count matches the
                                         // SMS pattern that was finally kept.
-                                        var__inidatei_smsanzarray = ((String[])var__inidatei_smspattern).GetLength(0).ToString(cul);
-                                        exitssel = true;
+                                        var__inidatei_smsanzarray = var__inidatei_smspattern.GetLength(0).ToString(cul);
+                                        handled = true;
                                         break;
                                     case "EMAILAKTIV":
 
@@ -400,7 +398,7 @@ namespace Telnorel {
                                             var__inidatei_emailaktiv = "0";
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "EMAILPROFILENORMAL":
 
@@ -413,7 +411,7 @@ namespace Telnorel {
                                             var__inidatei_emailprofilenormal = "0";
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "EMAILPROFILESILENT":
 
@@ -426,7 +424,7 @@ namespace Telnorel {
                                             var__inidatei_emailprofilesilent = "0";
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "EMAILPROFILEVIBRATE":
 
@@ -439,7 +437,7 @@ namespace Telnorel {
                                             var__inidatei_emailprofilevibrate = "0";
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "EMAILREPEATPATTERN":
 
@@ -462,7 +460,7 @@ namespace Telnorel {
                                             }
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "EMAILPROFILETIME":
 
@@ -489,7 +487,7 @@ namespace Telnorel {
                                             }
                                         }
 
-                                        exitssel = true;
+                                        handled = true;
                                         break;
                                     case "EMAILPATTERN":
 
@@ -497,15 +495,15 @@ namespace Telnorel {
                                         {
                                             var__inidatei_emailpattern = value.Split(",".ToCharArray());
                                             index = "0";
-                                            ende = ((String[])var__inidatei_emailpattern).GetLength(0) - 1;
+                                            ende = var__inidatei_emailpattern.GetLength(0) - 1;
                                             counter = double.Parse(index, cul);
                                             while (counter <= ende)
                                             {
-                                                emailItem = ((String[])var__inidatei_emailpattern)[(int)(index == "" ? 0 : double.Parse(index, cul))];
+                                                emailItem = var__inidatei_emailpattern[(int)(index == "" ? 0 : double.Parse(index, cul))];
                                                 if (this.Other.IsNumber(emailItem == null ? "" : emailItem) == "false")
                                                 {
 
-                                                    ((int)(MessageBox.Show("INI-File error 07. See Help", var__inidatei_csappname, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul);
+                                                    MessageBox.Show("INI-File error 07. See Help", var__inidatei_csappname, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                                                     // As with SMS, a failed e-mail pattern is reset to
                                                     // 500/500 rather than its 200/200 default.
                                                     this.var__inidatei_emailpattern =
@@ -519,25 +517,25 @@ namespace Telnorel {
                                         else
                                         {
 
-                                            ((int)(MessageBox.Show("INI-File error 08. See Help", var__inidatei_csappname, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul);
+                                            MessageBox.Show("INI-File error 08. See Help", var__inidatei_csappname, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                                             this.var__inidatei_emailpattern =
                                                 new String[] { "500", "500" };
                                         }
                                         // Recomputed after every branch so the count matches the
                                         // e-mail pattern that was finally kept.
-                                        var__inidatei_emailanzarray = ((String[])var__inidatei_emailpattern).GetLength(0).ToString(cul);
-                                        exitssel = true;
+                                        var__inidatei_emailanzarray = var__inidatei_emailpattern.GetLength(0).ToString(cul);
+                                        handled = true;
                                         break;
                                 }
-                                if (exitssel || exitselvar != "")
+                                if (handled || selection != "")
                                 {
                                     break;
                                 }
-                                exitselvar = "0";
+                                selection = "0";
                             }
                         }
-                        invar = ((StreamReader)this.htStreams["_inidatei_con1"]).ReadLine();
-                        inzeile = (invar != null) ? invar : "@eof@";
+                        nextLine = ((StreamReader)this.htStreams["_inidatei_con1"]).ReadLine();
+                        line = (nextLine != null) ? nextLine : "@eof@";
                     }
                     // The stream is closed and its key removed here once the whole file was read;
                     // after an exception the handler below does the same.
@@ -549,7 +547,7 @@ namespace Telnorel {
                     }
                 }
 
-                var___inidatei_iniread = "";
+                return "";
             }
             catch (System.Exception exc_vBas)
             {
@@ -559,9 +557,8 @@ namespace Telnorel {
                     this.htStreams.Remove("_inidatei_con1");
                 }
                 ShowError(exc_vBas, "__inidatei_iniread");
-                var___inidatei_iniread = "";
+                return "";
             }
-            return var___inidatei_iniread;
         }
         /// <summary>
         /// Starts timer2 with a 30 ms interval, which drives the display animation. The method has
@@ -588,7 +585,6 @@ namespace Telnorel {
         /// move below without copying a file.
         /// </summary>
         private String __main_listsprache_click() {
-            String var___main_listsprache_click = "";
             try
             {
 
@@ -596,15 +592,15 @@ namespace Telnorel {
                     (double)this.__main_listsprache.Count - 1)
                 {
                     this.__main_listitem.Value =
-                       (_pictureListItem)(object)this.__main_listsprache.GetItem(
+                       (_pictureListItem)this.__main_listsprache.GetItem(
                         (int)this.__main_listsprache.LastClickedIndex);
                     // Overwrites VIBRO.LNG with the selected VIBRO.<text>.LNG. The first argument
                     // already holds a full path, so Path.Combine leaves it as is. A missing source
                     // file throws, and the error is passed to ShowError.
                     File.Copy(Path.Combine(b4pdir, "" + b4pdir + "\\VIBRO." + this.__main_listitem.Text + ".LNG"),
                         Path.Combine(b4pdir, "" + b4pdir + "\\VIBRO.LNG"), true);
-                    ((int)(MessageBox.Show(
-                        this.var__lang_advancesprache_text01, "VibroCFG", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))).ToString(cul);
+                    MessageBox.Show(
+                        this.var__lang_advancesprache_text01, "VibroCFG", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 }
                 // These fields set the direction and the two list controls for the panel move that
                 // runs next. They must be set before __main_bewegeanzeige is called.
@@ -613,14 +609,13 @@ namespace Telnorel {
                 this.var__main_control_rechts = "ListSprache";
                 this.__main_bewegeanzeige();
 
-                var___main_listsprache_click = "";
+                return "";
             }
             catch (System.Exception exc_vBas)
             {
                 ShowError(exc_vBas, "__main_listsprache_click");
-                var___main_listsprache_click = "";
+                return "";
             }
-            return var___main_listsprache_click;
         }
         /// <summary>
         /// Closes the main form when there is one. Otherwise the program is shut down directly.
