@@ -12,46 +12,42 @@ namespace Telnorel
 		{
 			// Layout values are kept as strings and parsed with cul at each use. An empty string
 			// counts as 0 throughout.
-			string l_sTopn = "";
-			string l_sTopp = "";
-			string l_sTopc = "";
-			string l_sTopr = "";
-			string l_sTope = "";
-			string l_sTopd = "";
-			string l_sTopy = "";
+			string l_sTitleHeight = "";
+			string l_sTop = "";
+			string l_sPatternRowHeight = "";
+			string l_sZahlenRowHeight = "";
+			string l_sAboutNameTop = "";
+			string l_sAboutBeschreibungTop = "";
 			try {
 				// An empty color string yields 0 instead of a parse error. Any other value is
 				// parsed as double in cul and truncated to int.
 				__main_listhaupt.BackColor = (int)(var__main_cbackcolor == "" ? 0d : double.Parse(var__main_cbackcolor, cul));
-				// 40 is the base row height. The other lists except ListSMS copy it, and the
-				// profile buttons, back buttons, Donate button and every description height read
-				// it. ListSMS sets 40 on its own, so a change here must be repeated there.
+				// 40 is the base row height. The other lists copy it, and the profile buttons, back
+				// buttons, Donate button and every description height read it.
 				__main_listhaupt.ItemHeight = 40;
-				// bool.Parse always yields true here.
-				__main_listhaupt.SeparateItemsWithRectangle = bool.Parse("true".ToLower(cul));
+				__main_listhaupt.SeparateItemsWithRectangle = true;
 				
 				__main_listphone.BackColor = (int)(var__main_cbackcolor == "" ? 0d : double.Parse(var__main_cbackcolor, cul));
 				// Copies the main list's height, so __main_listhaupt.ItemHeight must be set before
 				// this line.
 				__main_listphone.ItemHeight = (int)__main_listhaupt.ItemHeight;
-				__main_listphone.SeparateItemsWithRectangle = bool.Parse("true".ToLower(cul));
+				__main_listphone.SeparateItemsWithRectangle = true;
 				
 				__main_listsms.BackColor = (int)(var__main_cbackcolor == "" ? 0d : double.Parse(var__main_cbackcolor, cul));
-				// Literal value, not copied from __main_listhaupt.ItemHeight like the other lists.
-				__main_listsms.ItemHeight = 40;
-				__main_listsms.SeparateItemsWithRectangle = bool.Parse("true".ToLower(cul));
+				__main_listsms.ItemHeight = (int)__main_listhaupt.ItemHeight;
+				__main_listsms.SeparateItemsWithRectangle = true;
 				
 				__main_listemail.BackColor = (int)(var__main_cbackcolor == "" ? 0d : double.Parse(var__main_cbackcolor, cul));
 				__main_listemail.ItemHeight = (int)__main_listhaupt.ItemHeight;
-				__main_listemail.SeparateItemsWithRectangle = bool.Parse("true".ToLower(cul));
+				__main_listemail.SeparateItemsWithRectangle = true;
 				
 				__main_listadvance.BackColor = (int)(var__main_cbackcolor == "" ? 0d : double.Parse(var__main_cbackcolor, cul));
 				__main_listadvance.ItemHeight = (int)__main_listhaupt.ItemHeight;
-				__main_listadvance.SeparateItemsWithRectangle = bool.Parse("true".ToLower(cul));
+				__main_listadvance.SeparateItemsWithRectangle = true;
 				
 				__main_listsprache.BackColor = (int)(var__main_cbackcolor == "" ? 0d : double.Parse(var__main_cbackcolor, cul));
 				__main_listsprache.ItemHeight = (int)__main_listhaupt.ItemHeight;
-				__main_listsprache.SeparateItemsWithRectangle = bool.Parse("true".ToLower(cul));
+				__main_listsprache.SeparateItemsWithRectangle = true;
 				
 				// Each list starts with an entry passing "true" and "50". The following entries
 				// pass "false" with "10", or "30" for the second main entry. Entries appear in
@@ -125,8 +121,8 @@ namespace Telnorel
 				
 				// 24 is the title-label height; 30 is the row height and side margin on the
 				// Pattern panel.
-				l_sTopn = "24";
-				l_sTopc = "30";
+				l_sTitleHeight = "24";
+				l_sPatternRowHeight = "30";
 				// The pattern selection starts at "0" every time the screens are built.
 				var__main_ipatternauswahl = "0";
 				
@@ -157,15 +153,15 @@ namespace Telnorel
 				l_cPattern.AddEvents();
 				((Telnorel.EnhancedControls.CEnhancedPanel)htControls["__main_pattern"]).BackColor = System.Drawing.Color.FromArgb((int)(var__main_cbackcolor == "" ? 0d : double.Parse(var__main_cbackcolor, cul)));
 				
-				l_sTopp = "0";
-				// l_sTopp is the running vertical position inside the current panel and restarts
+				l_sTop = "0";
+				// l_sTop is the running vertical position inside the current panel and restarts
 				// at 0 for each panel.
 				Telnorel.EnhancedControls.CEnhancedLabel l_cPatternName = new Telnorel.EnhancedControls.CEnhancedLabel(this);
 				l_cPatternName.name = "_" + Other.FixRuntimeControlName("PatternName", "main").ToLower(cul);
 				l_cPatternName.Left = 0;
-				l_cPatternName.Top = (int)(l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul));
+				l_cPatternName.Top = (int)(l_sTop == "" ? 0d : double.Parse(l_sTop, cul));
 				l_cPatternName.Width = (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX);
-				l_cPatternName.Height = (int)(l_sTopn == "" ? 0d : double.Parse(l_sTopn, cul));
+				l_cPatternName.Height = (int)(l_sTitleHeight == "" ? 0d : double.Parse(l_sTitleHeight, cul));
 				l_cPatternName.Text = "PatternName";
 				l_cPatternName.BackColor = System.Drawing.Color.FromArgb(212, 208, 200);
 				l_cPatternName.ForeColor = System.Drawing.Color.Black;
@@ -173,7 +169,7 @@ namespace Telnorel
 				htControls.Remove(l_cPatternName.name);
 				// Labels get no AddEvents call, unlike the panels, text boxes and buttons.
 				htControls.Add(l_cPatternName.name, l_cPatternName);
-				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_patternname"]).Transparent = bool.Parse("true".ToLower(cul));
+				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_patternname"]).Transparent = true;
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_patternname"]).Refresh();
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_patternname"]).Font = new System.Drawing.Font(((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_patternname"]).Font.Name, 14, ((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_patternname"]).Font.Style);
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_patternname"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor1 == "" ? 0d : double.Parse(var__main_cfontcolor1, cul)));
@@ -181,15 +177,15 @@ namespace Telnorel
 				// the one given to FixRuntimeControlName above.
 				__main_formlib.TextAlignment((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main", "PatternName"), (int)__main_formlib.alCenter);
 				// The next row starts below the title plus a 10 gap: 0 + 24 + 10 = 34.
-				l_sTopp = ((l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul)) + (l_sTopn == "" ? 0d : double.Parse(l_sTopn, cul)) + 10).ToString(cul);
+				l_sTop = ((l_sTop == "" ? 0d : double.Parse(l_sTop, cul)) + (l_sTitleHeight == "" ? 0d : double.Parse(l_sTitleHeight, cul)) + 10).ToString(cul);
 				
 				Telnorel.EnhancedControls.CEnhancedTextBox l_cPatternTextbox = new Telnorel.EnhancedControls.CEnhancedTextBox(this);
 				l_cPatternTextbox.name = "_" + Other.FixRuntimeControlName("PatternTextbox", "main").ToLower(cul);
-				l_cPatternTextbox.Left = (int)(l_sTopc == "" ? 0d : double.Parse(l_sTopc, cul));
-				l_cPatternTextbox.Top = (int)(l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul));
+				l_cPatternTextbox.Left = (int)(l_sPatternRowHeight == "" ? 0d : double.Parse(l_sPatternRowHeight, cul));
+				l_cPatternTextbox.Top = (int)(l_sTop == "" ? 0d : double.Parse(l_sTop, cul));
 				// Leaves a 30 margin on each side: 240 - 2*30 = 180 on a 240-wide panel.
-				l_cPatternTextbox.Width = (int)((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX) - ((l_sTopc == "" ? 0d : double.Parse(l_sTopc, cul)) * 2));
-				l_cPatternTextbox.Height = (int)(l_sTopc == "" ? 0d : double.Parse(l_sTopc, cul));
+				l_cPatternTextbox.Width = (int)((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX) - ((l_sPatternRowHeight == "" ? 0d : double.Parse(l_sPatternRowHeight, cul)) * 2));
+				l_cPatternTextbox.Height = (int)(l_sPatternRowHeight == "" ? 0d : double.Parse(l_sPatternRowHeight, cul));
 				l_cPatternTextbox.Text = "100,100";
 				l_cPatternTextbox.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
 				l_cPatternTextbox.ForeColor = System.Drawing.Color.Black;
@@ -199,16 +195,16 @@ namespace Telnorel
 				l_cPatternTextbox.AddEvents();
 				((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Font = new System.Drawing.Font(((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Font.Name, 12, ((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Font.Style);
 				((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor2 == "" ? 0d : double.Parse(var__main_cfontcolor2, cul)));
-				((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).multiline = bool.Parse("false".ToLower(cul));
+				((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).multiline = false;
 				// 34 + 30 + 10 = 74 for the test button.
-				l_sTopp = ((l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul)) + (l_sTopc == "" ? 0d : double.Parse(l_sTopc, cul)) + 10).ToString(cul);
+				l_sTop = ((l_sTop == "" ? 0d : double.Parse(l_sTop, cul)) + (l_sPatternRowHeight == "" ? 0d : double.Parse(l_sPatternRowHeight, cul)) + 10).ToString(cul);
 				
 				Telnorel.EnhancedControls.CEnhancedImageButton l_cPatternButtonTest = new Telnorel.EnhancedControls.CEnhancedImageButton(this);
 				l_cPatternButtonTest.name = "_" + Other.FixRuntimeControlName("PatternButtonTest", "main").ToLower(cul);
-				l_cPatternButtonTest.Left = (int)(l_sTopc == "" ? 0d : double.Parse(l_sTopc, cul));
-				l_cPatternButtonTest.Top = (int)(l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul));
-				l_cPatternButtonTest.Width = (int)((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX) - ((l_sTopc == "" ? 0d : double.Parse(l_sTopc, cul)) * 2));
-				l_cPatternButtonTest.Height = (int)(l_sTopc == "" ? 0d : double.Parse(l_sTopc, cul));
+				l_cPatternButtonTest.Left = (int)(l_sPatternRowHeight == "" ? 0d : double.Parse(l_sPatternRowHeight, cul));
+				l_cPatternButtonTest.Top = (int)(l_sTop == "" ? 0d : double.Parse(l_sTop, cul));
+				l_cPatternButtonTest.Width = (int)((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX) - ((l_sPatternRowHeight == "" ? 0d : double.Parse(l_sPatternRowHeight, cul)) * 2));
+				l_cPatternButtonTest.Height = (int)(l_sPatternRowHeight == "" ? 0d : double.Parse(l_sPatternRowHeight, cul));
 				l_cPatternButtonTest.Text = var__lang_patterntestbuton_text01;
 				l_cPatternButtonTest.BackColor = System.Drawing.Color.FromArgb(212, 208, 200);
 				l_cPatternButtonTest.ForeColor = System.Drawing.Color.Black;
@@ -224,23 +220,23 @@ namespace Telnorel
 				((Telnorel.EnhancedControls.CEnhancedImageButton)htControls["__main_patternbuttontest"]).Refresh();
 				((Telnorel.EnhancedControls.CEnhancedImageButton)htControls["__main_patternbuttontest"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor2 == "" ? 0d : double.Parse(var__main_cfontcolor2, cul)));
 				// 74 + 30 + 10 = 114 for the description.
-				l_sTopp = ((l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul)) + (l_sTopc == "" ? 0d : double.Parse(l_sTopc, cul)) + 10).ToString(cul);
+				l_sTop = ((l_sTop == "" ? 0d : double.Parse(l_sTop, cul)) + (l_sPatternRowHeight == "" ? 0d : double.Parse(l_sPatternRowHeight, cul)) + 10).ToString(cul);
 				
 				Telnorel.EnhancedControls.CEnhancedLabel l_cPatternBeschreibung = new Telnorel.EnhancedControls.CEnhancedLabel(this);
 				l_cPatternBeschreibung.name = "_" + Other.FixRuntimeControlName("PatternBeschreibung", "main").ToLower(cul);
 				l_cPatternBeschreibung.Left = 0;
-				l_cPatternBeschreibung.Top = (int)(l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul));
+				l_cPatternBeschreibung.Top = (int)(l_sTop == "" ? 0d : double.Parse(l_sTop, cul));
 				l_cPatternBeschreibung.Width = (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX);
-				// Fills the space between l_sTopp and the back button row. With a 268-high panel,
-				// 268 - 40 - 114 = 114. Assumes the panel is taller than ItemHeight plus l_sTopp.
-				l_cPatternBeschreibung.Height = (int)((((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - (52 * scaleY)) / fixY) - (__main_listhaupt.ItemHeight)) - (l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul)));
+				// Fills the space between l_sTop and the back button row. With a 268-high panel,
+				// 268 - 40 - 114 = 114. Assumes the panel is taller than ItemHeight plus l_sTop.
+				l_cPatternBeschreibung.Height = (int)((((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - (52 * scaleY)) / fixY) - (__main_listhaupt.ItemHeight)) - (l_sTop == "" ? 0d : double.Parse(l_sTop, cul)));
 				l_cPatternBeschreibung.Text = "PatternBeschreibung";
 				l_cPatternBeschreibung.BackColor = System.Drawing.Color.FromArgb(212, 208, 200);
 				l_cPatternBeschreibung.ForeColor = System.Drawing.Color.Black;
 				((System.Windows.Forms.Control)htControls["_" + Other.FixRuntimeControlName("Pattern", "main").ToLower(cul)]).Controls.Add(l_cPatternBeschreibung);
 				htControls.Remove(l_cPatternBeschreibung.name);
 				htControls.Add(l_cPatternBeschreibung.name, l_cPatternBeschreibung);
-				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_patternbeschreibung"]).Transparent = bool.Parse("true".ToLower(cul));
+				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_patternbeschreibung"]).Transparent = true;
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_patternbeschreibung"]).Refresh();
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_patternbeschreibung"]).Font = new System.Drawing.Font(((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_patternbeschreibung"]).Font.Name, 10, ((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_patternbeschreibung"]).Font.Style);
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_patternbeschreibung"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor1 == "" ? 0d : double.Parse(var__main_cfontcolor1, cul)));
@@ -267,8 +263,8 @@ namespace Telnorel
 				((Telnorel.EnhancedControls.CEnhancedImageButton)htControls["__main_patternbuttonzurueck"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor2 == "" ? 0d : double.Parse(var__main_cfontcolor2, cul)));
 				
 				// Same title height as on the Pattern panel. This panel has no text box, so
-				// l_sTopc is not read here.
-				l_sTopn = "24";
+				// l_sPatternRowHeight is not read here.
+				l_sTitleHeight = "24";
 				// The profile selection starts at "0" on every build.
 				var__main_iprofileauswahl = "0";
 				
@@ -287,31 +283,31 @@ namespace Telnorel
 				l_cProfile.AddEvents();
 				((Telnorel.EnhancedControls.CEnhancedPanel)htControls["__main_profile"]).BackColor = System.Drawing.Color.FromArgb((int)(var__main_cbackcolor == "" ? 0d : double.Parse(var__main_cbackcolor, cul)));
 				
-				l_sTopp = "0";
+				l_sTop = "0";
 				Telnorel.EnhancedControls.CEnhancedLabel l_cProfileName = new Telnorel.EnhancedControls.CEnhancedLabel(this);
 				l_cProfileName.name = "_" + Other.FixRuntimeControlName("ProfileName", "main").ToLower(cul);
 				l_cProfileName.Left = 0;
-				l_cProfileName.Top = (int)(l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul));
+				l_cProfileName.Top = (int)(l_sTop == "" ? 0d : double.Parse(l_sTop, cul));
 				l_cProfileName.Width = (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX);
-				l_cProfileName.Height = (int)(l_sTopn == "" ? 0d : double.Parse(l_sTopn, cul));
+				l_cProfileName.Height = (int)(l_sTitleHeight == "" ? 0d : double.Parse(l_sTitleHeight, cul));
 				l_cProfileName.Text = "ProfileName";
 				l_cProfileName.BackColor = System.Drawing.Color.FromArgb(212, 208, 200);
 				l_cProfileName.ForeColor = System.Drawing.Color.Black;
 				((System.Windows.Forms.Control)htControls["_" + Other.FixRuntimeControlName("Profile", "main").ToLower(cul)]).Controls.Add(l_cProfileName);
 				htControls.Remove(l_cProfileName.name);
 				htControls.Add(l_cProfileName.name, l_cProfileName);
-				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_profilename"]).Transparent = bool.Parse("true".ToLower(cul));
+				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_profilename"]).Transparent = true;
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_profilename"]).Refresh();
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_profilename"]).Font = new System.Drawing.Font(((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_profilename"]).Font.Name, 14, ((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_profilename"]).Font.Style);
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_profilename"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor1 == "" ? 0d : double.Parse(var__main_cfontcolor1, cul)));
 				__main_formlib.TextAlignment((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main", "ProfileName"), (int)__main_formlib.alCenter);
 				// 0 + 24 + 10 = 34 for the first profile button.
-				l_sTopp = ((l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul)) + (l_sTopn == "" ? 0d : double.Parse(l_sTopn, cul)) + 10).ToString(cul);
+				l_sTop = ((l_sTop == "" ? 0d : double.Parse(l_sTop, cul)) + (l_sTitleHeight == "" ? 0d : double.Parse(l_sTitleHeight, cul)) + 10).ToString(cul);
 				
 				Telnorel.EnhancedControls.CEnhancedImageButton l_cProfile1 = new Telnorel.EnhancedControls.CEnhancedImageButton(this);
 				l_cProfile1.name = "_" + Other.FixRuntimeControlName("Profile1", "main").ToLower(cul);
 				l_cProfile1.Left = 0;
-				l_cProfile1.Top = (int)(l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul));
+				l_cProfile1.Top = (int)(l_sTop == "" ? 0d : double.Parse(l_sTop, cul));
 				l_cProfile1.Width = (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX);
 				l_cProfile1.Height = (int)__main_listhaupt.ItemHeight;
 				// These three captions are literals, not var__lang_ texts, so they stay the same
@@ -329,12 +325,12 @@ namespace Telnorel
 				((Telnorel.EnhancedControls.CEnhancedImageButton)htControls["__main_profile1"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor2 == "" ? 0d : double.Parse(var__main_cfontcolor2, cul)));
 				// Profile rows step by ItemHeight plus 10: 34, 84 and 134, and the description
 				// then starts at 184.
-				l_sTopp = ((l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul)) + (__main_listhaupt.ItemHeight) + 10).ToString(cul);
+				l_sTop = ((l_sTop == "" ? 0d : double.Parse(l_sTop, cul)) + (__main_listhaupt.ItemHeight) + 10).ToString(cul);
 				
 				Telnorel.EnhancedControls.CEnhancedImageButton l_cProfile2 = new Telnorel.EnhancedControls.CEnhancedImageButton(this);
 				l_cProfile2.name = "_" + Other.FixRuntimeControlName("Profile2", "main").ToLower(cul);
 				l_cProfile2.Left = 0;
-				l_cProfile2.Top = (int)(l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul));
+				l_cProfile2.Top = (int)(l_sTop == "" ? 0d : double.Parse(l_sTop, cul));
 				l_cProfile2.Width = (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX);
 				l_cProfile2.Height = (int)__main_listhaupt.ItemHeight;
 				l_cProfile2.Text = "Lautlos";
@@ -348,12 +344,12 @@ namespace Telnorel
 				((Telnorel.EnhancedControls.CEnhancedImageButton)htControls["__main_profile2"]).imageMode = "cstretchimage";
 				((Telnorel.EnhancedControls.CEnhancedImageButton)htControls["__main_profile2"]).Refresh();
 				((Telnorel.EnhancedControls.CEnhancedImageButton)htControls["__main_profile2"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor2 == "" ? 0d : double.Parse(var__main_cfontcolor2, cul)));
-				l_sTopp = ((l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul)) + (__main_listhaupt.ItemHeight) + 10).ToString(cul);
+				l_sTop = ((l_sTop == "" ? 0d : double.Parse(l_sTop, cul)) + (__main_listhaupt.ItemHeight) + 10).ToString(cul);
 				
 				Telnorel.EnhancedControls.CEnhancedImageButton l_cProfile3 = new Telnorel.EnhancedControls.CEnhancedImageButton(this);
 				l_cProfile3.name = "_" + Other.FixRuntimeControlName("Profile3", "main").ToLower(cul);
 				l_cProfile3.Left = 0;
-				l_cProfile3.Top = (int)(l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul));
+				l_cProfile3.Top = (int)(l_sTop == "" ? 0d : double.Parse(l_sTop, cul));
 				l_cProfile3.Width = (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX);
 				l_cProfile3.Height = (int)__main_listhaupt.ItemHeight;
 				l_cProfile3.Text = "Vibration";
@@ -367,23 +363,23 @@ namespace Telnorel
 				((Telnorel.EnhancedControls.CEnhancedImageButton)htControls["__main_profile3"]).imageMode = "cstretchimage";
 				((Telnorel.EnhancedControls.CEnhancedImageButton)htControls["__main_profile3"]).Refresh();
 				((Telnorel.EnhancedControls.CEnhancedImageButton)htControls["__main_profile3"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor2 == "" ? 0d : double.Parse(var__main_cfontcolor2, cul)));
-				l_sTopp = ((l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul)) + (__main_listhaupt.ItemHeight) + 10).ToString(cul);
+				l_sTop = ((l_sTop == "" ? 0d : double.Parse(l_sTop, cul)) + (__main_listhaupt.ItemHeight) + 10).ToString(cul);
 				
 				Telnorel.EnhancedControls.CEnhancedLabel l_cProfileBeschreibung = new Telnorel.EnhancedControls.CEnhancedLabel(this);
 				l_cProfileBeschreibung.name = "_" + Other.FixRuntimeControlName("ProfileBeschreibung", "main").ToLower(cul);
 				l_cProfileBeschreibung.Left = 0;
-				l_cProfileBeschreibung.Top = (int)(l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul));
+				l_cProfileBeschreibung.Top = (int)(l_sTop == "" ? 0d : double.Parse(l_sTop, cul));
 				l_cProfileBeschreibung.Width = (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX);
 				// With a 268-high panel: 268 - 40 - 184 = 44. The three rows above need 3 *
 				// (ItemHeight + 10), so a larger ItemHeight shrinks this first.
-				l_cProfileBeschreibung.Height = (int)((((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - (52 * scaleY)) / fixY) - (__main_listhaupt.ItemHeight)) - (l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul)));
+				l_cProfileBeschreibung.Height = (int)((((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - (52 * scaleY)) / fixY) - (__main_listhaupt.ItemHeight)) - (l_sTop == "" ? 0d : double.Parse(l_sTop, cul)));
 				l_cProfileBeschreibung.Text = "ProfileBeschreibung";
 				l_cProfileBeschreibung.BackColor = System.Drawing.Color.FromArgb(212, 208, 200);
 				l_cProfileBeschreibung.ForeColor = System.Drawing.Color.Black;
 				((System.Windows.Forms.Control)htControls["_" + Other.FixRuntimeControlName("Profile", "main").ToLower(cul)]).Controls.Add(l_cProfileBeschreibung);
 				htControls.Remove(l_cProfileBeschreibung.name);
 				htControls.Add(l_cProfileBeschreibung.name, l_cProfileBeschreibung);
-				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_profilebeschreibung"]).Transparent = bool.Parse("true".ToLower(cul));
+				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_profilebeschreibung"]).Transparent = true;
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_profilebeschreibung"]).Refresh();
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_profilebeschreibung"]).Font = new System.Drawing.Font(((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_profilebeschreibung"]).Font.Name, 10, ((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_profilebeschreibung"]).Font.Style);
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_profilebeschreibung"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor1 == "" ? 0d : double.Parse(var__main_cfontcolor1, cul)));
@@ -407,10 +403,10 @@ namespace Telnorel
 				((Telnorel.EnhancedControls.CEnhancedImageButton)htControls["__main_profilebuttonzurueck"]).Refresh();
 				((Telnorel.EnhancedControls.CEnhancedImageButton)htControls["__main_profilebuttonzurueck"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor2 == "" ? 0d : double.Parse(var__main_cfontcolor2, cul)));
 				
-				// On the Zahlen panel l_sTopr (30) is the row height and the unit for the button
-				// widths.
-				l_sTopn = "24";
-				l_sTopr = "30";
+				// On the Zahlen panel l_sZahlenRowHeight (30) is the row height and the unit for the
+				// button widths.
+				l_sTitleHeight = "24";
+				l_sZahlenRowHeight = "30";
 				var__main_izahlenauswahl = "0";
 				
 				Telnorel.EnhancedControls.CEnhancedPanel l_cZahlen = new Telnorel.EnhancedControls.CEnhancedPanel(this);
@@ -426,35 +422,35 @@ namespace Telnorel
 				l_cZahlen.AddEvents();
 				((Telnorel.EnhancedControls.CEnhancedPanel)htControls["__main_zahlen"]).BackColor = System.Drawing.Color.FromArgb((int)(var__main_cbackcolor == "" ? 0d : double.Parse(var__main_cbackcolor, cul)));
 				
-				l_sTopp = "0";
+				l_sTop = "0";
 				Telnorel.EnhancedControls.CEnhancedLabel l_cZahlenName = new Telnorel.EnhancedControls.CEnhancedLabel(this);
 				l_cZahlenName.name = "_" + Other.FixRuntimeControlName("ZahlenName", "main").ToLower(cul);
 				l_cZahlenName.Left = 0;
-				l_cZahlenName.Top = (int)(l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul));
+				l_cZahlenName.Top = (int)(l_sTop == "" ? 0d : double.Parse(l_sTop, cul));
 				l_cZahlenName.Width = (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX);
-				l_cZahlenName.Height = (int)(l_sTopn == "" ? 0d : double.Parse(l_sTopn, cul));
+				l_cZahlenName.Height = (int)(l_sTitleHeight == "" ? 0d : double.Parse(l_sTitleHeight, cul));
 				l_cZahlenName.Text = "ZahlenName";
 				l_cZahlenName.BackColor = System.Drawing.Color.FromArgb(212, 208, 200);
 				l_cZahlenName.ForeColor = System.Drawing.Color.Black;
 				((System.Windows.Forms.Control)htControls["_" + Other.FixRuntimeControlName("Zahlen", "main").ToLower(cul)]).Controls.Add(l_cZahlenName);
 				htControls.Remove(l_cZahlenName.name);
 				htControls.Add(l_cZahlenName.name, l_cZahlenName);
-				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_zahlenname"]).Transparent = bool.Parse("true".ToLower(cul));
+				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_zahlenname"]).Transparent = true;
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_zahlenname"]).Refresh();
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_zahlenname"]).Font = new System.Drawing.Font(((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_zahlenname"]).Font.Name, 14, ((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_zahlenname"]).Font.Style);
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_zahlenname"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor1 == "" ? 0d : double.Parse(var__main_cfontcolor1, cul)));
 				__main_formlib.TextAlignment((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main", "ZahlenName"), (int)__main_formlib.alCenter);
-				l_sTopp = ((l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul)) + (l_sTopn == "" ? 0d : double.Parse(l_sTopn, cul)) + 10).ToString(cul);
+				l_sTop = ((l_sTop == "" ? 0d : double.Parse(l_sTop, cul)) + (l_sTitleHeight == "" ? 0d : double.Parse(l_sTitleHeight, cul)) + 10).ToString(cul);
 				
 				Telnorel.EnhancedControls.CEnhancedTextBox l_cZahlenTextbox = new Telnorel.EnhancedControls.CEnhancedTextBox(this);
 				l_cZahlenTextbox.name = "_" + Other.FixRuntimeControlName("ZahlenTextbox", "main").ToLower(cul);
 				// The text box sits between the two buttons: Left is 3*30 = 90, and Width is the
 				// panel width minus 6*30, e.g. 240 - 180 = 60. The panel must be wider than 180
 				// for the box to have a positive width.
-				l_cZahlenTextbox.Left = (int)((l_sTopr == "" ? 0d : double.Parse(l_sTopr, cul)) * 3);
-				l_cZahlenTextbox.Top = (int)(l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul));
-				l_cZahlenTextbox.Width = (int)((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX) - ((l_sTopr == "" ? 0d : double.Parse(l_sTopr, cul)) * 6));
-				l_cZahlenTextbox.Height = (int)(l_sTopr == "" ? 0d : double.Parse(l_sTopr, cul));
+				l_cZahlenTextbox.Left = (int)((l_sZahlenRowHeight == "" ? 0d : double.Parse(l_sZahlenRowHeight, cul)) * 3);
+				l_cZahlenTextbox.Top = (int)(l_sTop == "" ? 0d : double.Parse(l_sTop, cul));
+				l_cZahlenTextbox.Width = (int)((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX) - ((l_sZahlenRowHeight == "" ? 0d : double.Parse(l_sZahlenRowHeight, cul)) * 6));
+				l_cZahlenTextbox.Height = (int)(l_sZahlenRowHeight == "" ? 0d : double.Parse(l_sZahlenRowHeight, cul));
 				// Starting value shown in the number field.
 				l_cZahlenTextbox.Text = "1";
 				l_cZahlenTextbox.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
@@ -470,11 +466,11 @@ namespace Telnorel
 				Telnorel.EnhancedControls.CEnhancedImageButton l_cZahlenButtonMinus = new Telnorel.EnhancedControls.CEnhancedImageButton(this);
 				l_cZahlenButtonMinus.name = "_" + Other.FixRuntimeControlName("ZahlenButtonMinus", "main").ToLower(cul);
 				l_cZahlenButtonMinus.Left = 0;
-				// Minus, text box and plus share one row, because l_sTopp is advanced only after
+				// Minus, text box and plus share one row, because l_sTop is advanced only after
 				// the plus button.
-				l_cZahlenButtonMinus.Top = (int)(l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul));
-				l_cZahlenButtonMinus.Width = (int)((l_sTopr == "" ? 0d : double.Parse(l_sTopr, cul)) * 3);
-				l_cZahlenButtonMinus.Height = (int)(l_sTopr == "" ? 0d : double.Parse(l_sTopr, cul));
+				l_cZahlenButtonMinus.Top = (int)(l_sTop == "" ? 0d : double.Parse(l_sTop, cul));
+				l_cZahlenButtonMinus.Width = (int)((l_sZahlenRowHeight == "" ? 0d : double.Parse(l_sZahlenRowHeight, cul)) * 3);
+				l_cZahlenButtonMinus.Height = (int)(l_sZahlenRowHeight == "" ? 0d : double.Parse(l_sZahlenRowHeight, cul));
 				l_cZahlenButtonMinus.Text = "-";
 				l_cZahlenButtonMinus.BackColor = System.Drawing.Color.FromArgb(212, 208, 200);
 				l_cZahlenButtonMinus.ForeColor = System.Drawing.Color.Black;
@@ -491,10 +487,10 @@ namespace Telnorel
 				Telnorel.EnhancedControls.CEnhancedImageButton l_cZahlenButtonPlus = new Telnorel.EnhancedControls.CEnhancedImageButton(this);
 				l_cZahlenButtonPlus.name = "_" + Other.FixRuntimeControlName("ZahlenButtonPlus", "main").ToLower(cul);
 				// Right-aligned: 240 - 90 = 150, so the button spans 150 to 240.
-				l_cZahlenButtonPlus.Left = (int)((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX) - ((l_sTopr == "" ? 0d : double.Parse(l_sTopr, cul)) * 3));
-				l_cZahlenButtonPlus.Top = (int)(l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul));
-				l_cZahlenButtonPlus.Width = (int)((l_sTopr == "" ? 0d : double.Parse(l_sTopr, cul)) * 3);
-				l_cZahlenButtonPlus.Height = (int)(l_sTopr == "" ? 0d : double.Parse(l_sTopr, cul));
+				l_cZahlenButtonPlus.Left = (int)((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX) - ((l_sZahlenRowHeight == "" ? 0d : double.Parse(l_sZahlenRowHeight, cul)) * 3));
+				l_cZahlenButtonPlus.Top = (int)(l_sTop == "" ? 0d : double.Parse(l_sTop, cul));
+				l_cZahlenButtonPlus.Width = (int)((l_sZahlenRowHeight == "" ? 0d : double.Parse(l_sZahlenRowHeight, cul)) * 3);
+				l_cZahlenButtonPlus.Height = (int)(l_sZahlenRowHeight == "" ? 0d : double.Parse(l_sZahlenRowHeight, cul));
 				l_cZahlenButtonPlus.Text = "+";
 				l_cZahlenButtonPlus.BackColor = System.Drawing.Color.FromArgb(212, 208, 200);
 				l_cZahlenButtonPlus.ForeColor = System.Drawing.Color.Black;
@@ -509,21 +505,21 @@ namespace Telnorel
 				((Telnorel.EnhancedControls.CEnhancedImageButton)htControls["__main_zahlenbuttonplus"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor2 == "" ? 0d : double.Parse(var__main_cfontcolor2, cul)));
 				// 34 + 30 + 10 = 74 for the description. Its height then becomes 268 - 40 - 74 =
 				// 154 on a 268-high panel.
-				l_sTopp = ((l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul)) + (l_sTopr == "" ? 0d : double.Parse(l_sTopr, cul)) + 10).ToString(cul);
+				l_sTop = ((l_sTop == "" ? 0d : double.Parse(l_sTop, cul)) + (l_sZahlenRowHeight == "" ? 0d : double.Parse(l_sZahlenRowHeight, cul)) + 10).ToString(cul);
 				
 				Telnorel.EnhancedControls.CEnhancedLabel l_cZahlenBeschreibung = new Telnorel.EnhancedControls.CEnhancedLabel(this);
 				l_cZahlenBeschreibung.name = "_" + Other.FixRuntimeControlName("ZahlenBeschreibung", "main").ToLower(cul);
 				l_cZahlenBeschreibung.Left = 0;
-				l_cZahlenBeschreibung.Top = (int)(l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul));
+				l_cZahlenBeschreibung.Top = (int)(l_sTop == "" ? 0d : double.Parse(l_sTop, cul));
 				l_cZahlenBeschreibung.Width = (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX);
-				l_cZahlenBeschreibung.Height = (int)((((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - (52 * scaleY)) / fixY) - (__main_listhaupt.ItemHeight)) - (l_sTopp == "" ? 0d : double.Parse(l_sTopp, cul)));
+				l_cZahlenBeschreibung.Height = (int)((((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - (52 * scaleY)) / fixY) - (__main_listhaupt.ItemHeight)) - (l_sTop == "" ? 0d : double.Parse(l_sTop, cul)));
 				l_cZahlenBeschreibung.Text = "ZahlenBeschreibung";
 				l_cZahlenBeschreibung.BackColor = System.Drawing.Color.FromArgb(212, 208, 200);
 				l_cZahlenBeschreibung.ForeColor = System.Drawing.Color.Black;
 				((System.Windows.Forms.Control)htControls["_" + Other.FixRuntimeControlName("Zahlen", "main").ToLower(cul)]).Controls.Add(l_cZahlenBeschreibung);
 				htControls.Remove(l_cZahlenBeschreibung.name);
 				htControls.Add(l_cZahlenBeschreibung.name, l_cZahlenBeschreibung);
-				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_zahlenbeschreibung"]).Transparent = bool.Parse("true".ToLower(cul));
+				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_zahlenbeschreibung"]).Transparent = true;
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_zahlenbeschreibung"]).Refresh();
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_zahlenbeschreibung"]).Font = new System.Drawing.Font(((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_zahlenbeschreibung"]).Font.Name, 10, ((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_zahlenbeschreibung"]).Font.Style);
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_zahlenbeschreibung"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor1 == "" ? 0d : double.Parse(var__main_cfontcolor1, cul)));
@@ -547,10 +543,10 @@ namespace Telnorel
 				((Telnorel.EnhancedControls.CEnhancedImageButton)htControls["__main_zahlenbuttonzurueck"]).Refresh();
 				((Telnorel.EnhancedControls.CEnhancedImageButton)htControls["__main_zahlenbuttonzurueck"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor2 == "" ? 0d : double.Parse(var__main_cfontcolor2, cul)));
 				
-				// The About panel uses fixed positions instead of the running l_sTopp: the name
+				// The About panel uses fixed positions instead of the running l_sTop: the name
 				// sits at 50, the description at 120, and the Donate button at 120 + 40 = 160.
-				l_sTope = "50";
-				l_sTopd = "120";
+				l_sAboutNameTop = "50";
+				l_sAboutBeschreibungTop = "120";
 				
 				Telnorel.EnhancedControls.CEnhancedPanel l_cAbout = new Telnorel.EnhancedControls.CEnhancedPanel(this);
 				l_cAbout.name = "_" + Other.FixRuntimeControlName("About", "main").ToLower(cul);
@@ -568,7 +564,7 @@ namespace Telnorel
 				Telnorel.EnhancedControls.CEnhancedLabel l_cAboutName = new Telnorel.EnhancedControls.CEnhancedLabel(this);
 				l_cAboutName.name = "_" + Other.FixRuntimeControlName("AboutName", "main").ToLower(cul);
 				l_cAboutName.Left = 0;
-				l_cAboutName.Top = (int)(l_sTope == "" ? 0d : double.Parse(l_sTope, cul));
+				l_cAboutName.Top = (int)(l_sAboutNameTop == "" ? 0d : double.Parse(l_sAboutNameTop, cul));
 				l_cAboutName.Width = (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX);
 				// Fixed height of 30, independent of ItemHeight.
 				l_cAboutName.Height = 30;
@@ -578,7 +574,7 @@ namespace Telnorel
 				((System.Windows.Forms.Control)htControls["_" + Other.FixRuntimeControlName("About", "main").ToLower(cul)]).Controls.Add(l_cAboutName);
 				htControls.Remove(l_cAboutName.name);
 				htControls.Add(l_cAboutName.name, l_cAboutName);
-				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_aboutname"]).Transparent = bool.Parse("true".ToLower(cul));
+				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_aboutname"]).Transparent = true;
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_aboutname"]).Refresh();
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_aboutname"]).Font = new System.Drawing.Font(((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_aboutname"]).Font.Name, 14, ((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_aboutname"]).Font.Style);
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_aboutname"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor1 == "" ? 0d : double.Parse(var__main_cfontcolor1, cul)));
@@ -587,7 +583,7 @@ namespace Telnorel
 				Telnorel.EnhancedControls.CEnhancedLabel l_cAboutBeschreibung = new Telnorel.EnhancedControls.CEnhancedLabel(this);
 				l_cAboutBeschreibung.name = "_" + Other.FixRuntimeControlName("AboutBeschreibung", "main").ToLower(cul);
 				l_cAboutBeschreibung.Left = 0;
-				l_cAboutBeschreibung.Top = (int)(l_sTopd == "" ? 0d : double.Parse(l_sTopd, cul));
+				l_cAboutBeschreibung.Top = (int)(l_sAboutBeschreibungTop == "" ? 0d : double.Parse(l_sAboutBeschreibungTop, cul));
 				l_cAboutBeschreibung.Width = (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX);
 				l_cAboutBeschreibung.Height = 30;
 				l_cAboutBeschreibung.Text = "vibro@mail.example";
@@ -596,7 +592,7 @@ namespace Telnorel
 				((System.Windows.Forms.Control)htControls["_" + Other.FixRuntimeControlName("About", "main").ToLower(cul)]).Controls.Add(l_cAboutBeschreibung);
 				htControls.Remove(l_cAboutBeschreibung.name);
 				htControls.Add(l_cAboutBeschreibung.name, l_cAboutBeschreibung);
-				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_aboutbeschreibung"]).Transparent = bool.Parse("true".ToLower(cul));
+				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_aboutbeschreibung"]).Transparent = true;
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_aboutbeschreibung"]).Refresh();
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_aboutbeschreibung"]).Font = new System.Drawing.Font(((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_aboutbeschreibung"]).Font.Name, 10, ((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_aboutbeschreibung"]).Font.Style);
 				((Telnorel.EnhancedControls.CEnhancedLabel)htControls["__main_aboutbeschreibung"]).ForeColor = System.Drawing.Color.FromArgb((int)(var__main_cfontcolor1 == "" ? 0d : double.Parse(var__main_cfontcolor1, cul)));
@@ -606,7 +602,7 @@ namespace Telnorel
 				l_cAboutButtonSpende.name = "_" + Other.FixRuntimeControlName("AboutButtonSpende", "main").ToLower(cul);
 				l_cAboutButtonSpende.Left = 0;
 				// Placed 40 below the description, which is 30 high, leaving a 10 gap.
-				l_cAboutButtonSpende.Top = (int)((l_sTopd == "" ? 0d : double.Parse(l_sTopd, cul)) + 40);
+				l_cAboutButtonSpende.Top = (int)((l_sAboutBeschreibungTop == "" ? 0d : double.Parse(l_sAboutBeschreibungTop, cul)) + 40);
 				l_cAboutButtonSpende.Width = (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX);
 				l_cAboutButtonSpende.Height = (int)__main_listhaupt.ItemHeight;
 				l_cAboutButtonSpende.Text = "Donate";
@@ -647,17 +643,15 @@ namespace Telnorel
 				htControls.Remove(l_sDirListeName);
 				htControls.Add(l_sDirListeName, l_cDirListe);
 				
-				// The result is "" on both the normal and the error path.
-				l_sTopy = "";
+				return "";
 			} catch (System.Exception ee) {
 				// Any failure stops the build at that point. Causes include a color string that is
 				// neither empty nor a number in cul, or a name missing from htControls (the cast
 				// yields null and Controls.Add throws). An index past the end of __main_imagelist
 				// also stops it. Controls added before the failure remain on their parents.
 				ShowError(ee, "__main_createoberflaeche");
-				l_sTopy = "";
+				return "";
 			}
-			return l_sTopy;
 		}
 	}
 }
