@@ -17,14 +17,14 @@ namespace Telnorel
 			// other value. The selector picks which event's three flags are shown. Buttons 1, 2
 			// and 3 map to the normal, silent and vibrate profiles.
 			try {
-			bool var__main_bprocessed = false;
-			string var__main_profiesele;
-			var__main_profiesele = var__main_iprofileauswahl;
+			bool var__main_handled = false;
+			string var__main_selection;
+			var__main_selection = var__main_iprofileauswahl;
 			// This loop runs at most twice. A non-empty selector always breaks after the first
 			// pass. An empty one is set to "0", matches no branch, and then breaks. Any value
 			// other than "1" to "3" leaves the buttons unchanged.
 			while (true) {
-				if (var__main_profiesele == "1") {
+				if (var__main_selection == "1") {
 					if ((LCompareEqual (var__inidatei_phoneprofilenormal, "0"))) {
 						((CEnhancedImageButton) (htControls["__main_profile1"])).MyBitmap = this.Other.GetBitmapFromString(__main_imagelist[3]);
 					} else {
@@ -43,9 +43,9 @@ namespace Telnorel
 						((CEnhancedImageButton) (htControls["__main_profile3"])).MyBitmap = this.Other.GetBitmapFromString(__main_imagelist[4]);
 					}
 					;
-					var__main_bprocessed = true;
+					var__main_handled = true;
 				} 
-				else if (var__main_profiesele == "2") {
+				else if (var__main_selection == "2") {
 					if ((LCompareEqual (var__inidatei_smsprofilenormal, "0"))) {
 						((CEnhancedImageButton) (htControls["__main_profile1"])).MyBitmap = this.Other.GetBitmapFromString(__main_imagelist[3]);
 					} else {
@@ -64,9 +64,9 @@ namespace Telnorel
 						((CEnhancedImageButton) (htControls["__main_profile3"])).MyBitmap = this.Other.GetBitmapFromString(__main_imagelist[4]);
 					}
 					;
-					var__main_bprocessed = true;
+					var__main_handled = true;
 				} 
-				else if (var__main_profiesele == "3") {
+				else if (var__main_selection == "3") {
 					if ((LCompareEqual (var__inidatei_emailprofilenormal, "0"))) {
 						((CEnhancedImageButton) (htControls["__main_profile1"])).MyBitmap = this.Other.GetBitmapFromString(__main_imagelist[3]);
 					} else {
@@ -85,12 +85,12 @@ namespace Telnorel
 						((CEnhancedImageButton) (htControls["__main_profile3"])).MyBitmap = this.Other.GetBitmapFromString(__main_imagelist[4]);
 					}
 					;
-					var__main_bprocessed = true;
+					var__main_handled = true;
 				} ;
-				if (var__main_bprocessed || (var__main_profiesele != "")) {
+				if (var__main_handled || (var__main_selection != "")) {
 					break;
 				};
-				var__main_profiesele = "0";
+				var__main_selection = "0";
 			}
 			;
 			return "";
@@ -117,7 +117,6 @@ namespace Telnorel
 		}
 		private string __main_timer2_tick ()
 		{
-			string __main_functionreturnvalue;
 			try {
 			// The slide runs in two directions. When "true", the left list moves off to the left
 			// and the right-hand control follows its right edge. Otherwise the list slides back in
@@ -127,96 +126,87 @@ namespace Telnorel
 				// The list's right edge (Left + Width) has reached or passed x = 0, so the
 				// slide-out is complete. The right-hand control is pinned at 0, the timer stops
 				// and the step is reset to the stored starting width.
-				if (((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX)) + ((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Width / fixX)) <= 0d) {
+				if ((((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX) + (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Width / fixX) <= 0d) {
 					((CEnhancedPanel) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_rechts,"main").ToLower(cul)])).Left = (int)(0d * (fixX));
-					__main_timer2.Enabled = bool.Parse((string) ("false".ToLower(cul)));
-					((int[]) (var__main_imovement))[0] = (int)((var__main_orginalsprungweite == "") ? 0d : double.Parse (var__main_orginalsprungweite, cul));
+					__main_timer2.Enabled = false;
+					var__main_imovement[0] = (int)((var__main_orginalsprungweite == "") ? 0d : double.Parse (var__main_orginalsprungweite, cul));
 				} else {
 					// This clamps the step so the list never moves past its end position. For
 					// example, with the right edge at 7 and a step of 12, the step becomes 7, and
 					// the list lands with its right edge exactly on 0.
-					if (((int[]) (var__main_imovement))[0] > ((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX)) + ((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Width / fixX))) {
-						((int[]) (var__main_imovement))[0] = (int)(((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX)) + ((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Width / fixX)));
+					if (var__main_imovement[0] > (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX) + (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Width / fixX)) {
+						var__main_imovement[0] = (int)((((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX) + (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Width / fixX));
 					};
-					((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left = (int)((((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX)) - ((int[]) (var__main_imovement))[0]) * (fixX));
-					((CEnhancedPanel) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_rechts,"main").ToLower(cul)])).Left = (int)((((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX)) + ((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Width / fixX))) * (fixX));
+					((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left = (int)(((((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX) - var__main_imovement[0]) * (fixX));
+					((CEnhancedPanel) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_rechts,"main").ToLower(cul)])).Left = (int)(((((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX) + (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Width / fixX)) * (fixX));
 				};
 			} else {
 				// The list's Left is back at or beyond 0, so the slide-in is complete. The
 				// right-hand control is parked at the screen width, just off screen, and the list
 				// is snapped to exactly 0.
-				if (((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX)) >= 0d) {
-					__main_timer2.Enabled = bool.Parse((string) ("false".ToLower(cul)));
-					((CEnhancedPanel) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_rechts,"main").ToLower(cul)])).Left = (int)(((double) (System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX)) * (fixX));
+				if ((((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX) >= 0d) {
+					__main_timer2.Enabled = false;
+					((CEnhancedPanel) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_rechts,"main").ToLower(cul)])).Left = (int)((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX) * (fixX));
 					((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left = (int)(0d * (fixX));
-					((int[]) (var__main_imovement))[0] = (int)((var__main_orginalsprungweite == "") ? 0d : double.Parse (var__main_orginalsprungweite, cul));
+					var__main_imovement[0] = (int)((var__main_orginalsprungweite == "") ? 0d : double.Parse (var__main_orginalsprungweite, cul));
 				} else {
 					// This clamps the step to the distance still left to 0. For example, with Left
 					// at -5 and a step of 9, the step becomes 5.
-					if (((int[]) (var__main_imovement))[0] > 0d - ((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX))) {
-						((int[]) (var__main_imovement))[0] = (int)(0d - ((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX)));
+					if (var__main_imovement[0] > 0d - (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX)) {
+						var__main_imovement[0] = (int)(0d - (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX));
 					};
-					((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left = (int)((((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX)) + ((int[]) (var__main_imovement))[0]) * (fixX));
-					((CEnhancedPanel) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_rechts,"main").ToLower(cul)])).Left = (int)((((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX)) + ((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Width / fixX))) * (fixX));
+					((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left = (int)(((((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX) + var__main_imovement[0]) * (fixX));
+					((CEnhancedPanel) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_rechts,"main").ToLower(cul)])).Left = (int)(((((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Left / fixX) + (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_control_links,"main").ToLower(cul)])).Width / fixX)) * (fixX));
 				};
 			};
-			((int[]) (var__main_imovement))[0] = (int)(((int[]) (var__main_imovement))[0] * (0.8));
-			__main_functionreturnvalue = "";
+			var__main_imovement[0] = (int)(var__main_imovement[0] * (0.8));
+			return "";
 			} catch (Exception e1) {
 			ShowError(e1,"__main_timer2_tick");
-			__main_functionreturnvalue = "";
+			return "";
 			}
-			
-			
-			return __main_functionreturnvalue;
 		}
 		private string __main_processfind ()
 		{
-			string var__main_sele = "";
+			string var__main_index = "";
 			string var__main_bfound = "";
-			string var__main_sstring = "";
-			double var__main_uupper;
-			double var__main_lloop;
-			string __main_functionreturnvalue;
+			double var__main_upper;
+			double var__main_loop;
 			try {
 			// The result is returned as the string "true" or "false", or "" if an exception was
 			// caught. Callers must compare strings, not parse a bool.
 			var__main_psprocesslist = __main_dzhw1.GetProcesses();
 			var__main_bfound = "false";
-			var__main_sele = "0";
+			var__main_index = "0";
 			// With an empty process array the upper bound is -1 and the loop body never runs, so
 			// the result stays "false".
-			var__main_uupper = ((double) (((System.Array) (var__main_psprocesslist)).GetLength(0))) - 1d;
-			var__main_lloop = double.Parse (var__main_sele, cul);
-			while (var__main_lloop <= var__main_uupper) {
-				string var__main_sprocesslist = ((string[]) (var__main_psprocesslist))[(int) ((var__main_sele == "") ? 0d : double.Parse (var__main_sele, cul))];
-				var__main_sstring = var__main_sprocesslist;
+			var__main_upper = var__main_psprocesslist.GetLength(0) - 1d;
+			var__main_loop = double.Parse (var__main_index, cul);
+			while (var__main_loop <= var__main_upper) {
+				string var__main_sprocesslist = var__main_psprocesslist[(int) ((var__main_index == "") ? 0d : double.Parse (var__main_index, cul))];
 				// The comparison ignores case, and a null entry is compared as "". The loop does
 				// not stop at a match, so every entry is visited. Duplicates just set the flag
 				// again.
-				if (((var__main_sprocesslist == null) ? "" : var__main_sstring).ToUpper(cul) == "Vibro.EXE".ToUpper(cul)) {
+				if (((var__main_sprocesslist == null) ? "" : var__main_sprocesslist).ToUpper(cul) == "Vibro.EXE".ToUpper(cul)) {
 					var__main_bfound = "true";
 				};
-				var__main_sele = (var__main_lloop = var__main_lloop + 1d).ToString(cul);
+				var__main_index = (var__main_loop = var__main_loop + 1d).ToString(cul);
 			}
 			;
-			__main_functionreturnvalue = var__main_bfound;
+			return var__main_bfound;
 			} catch (Exception e1) {
 			ShowError(e1,"__main_processfind");
-			__main_functionreturnvalue = "";
+			return "";
 			}
-			
-			
-			return __main_functionreturnvalue;
 		}
 		private string __main_profile1_click ()
 		{
 			try {
-			bool var__main_bprocessed = false;
-			string var__main_isele;
-			var__main_isele = var__main_iprofileauswahl;
+			bool var__main_handled = false;
+			string var__main_selection;
+			var__main_selection = var__main_iprofileauswahl;
 			while (true) {
-				if (var__main_isele == "1") {
+				if (var__main_selection == "1") {
 					// The click toggles the flag. "1" becomes "0", and any other stored value,
 					// including an empty one, becomes "1". Each toggle marks the settings as
 					// changed through baenderung so they can be saved later.
@@ -230,9 +220,9 @@ namespace Telnorel
 						((CEnhancedImageButton) (htControls["__main_profile1"])).MyBitmap = this.Other.GetBitmapFromString(__main_imagelist[4]);
 					}
 					;
-					var__main_bprocessed = true;
+					var__main_handled = true;
 				} 
-				else if (var__main_isele == "2") {
+				else if (var__main_selection == "2") {
 					if ((LCompareEqual (var__inidatei_smsprofilenormal, "1"))) {
 						var__inidatei_smsprofilenormal = "0";
 						var__main_baenderung = "true";
@@ -243,9 +233,9 @@ namespace Telnorel
 						((CEnhancedImageButton) (htControls["__main_profile1"])).MyBitmap = this.Other.GetBitmapFromString(__main_imagelist[4]);
 					}
 					;
-					var__main_bprocessed = true;
+					var__main_handled = true;
 				} 
-				else if (var__main_isele == "3") {
+				else if (var__main_selection == "3") {
 					if ((LCompareEqual (var__inidatei_emailprofilenormal, "1"))) {
 						var__inidatei_emailprofilenormal = "0";
 						var__main_baenderung = "true";
@@ -256,12 +246,12 @@ namespace Telnorel
 						((CEnhancedImageButton) (htControls["__main_profile1"])).MyBitmap = this.Other.GetBitmapFromString(__main_imagelist[4]);
 					}
 					;
-					var__main_bprocessed = true;
+					var__main_handled = true;
 				} ;
-				if (var__main_bprocessed || (var__main_isele != "")) {
+				if (var__main_handled || (var__main_selection != "")) {
 					break;
 				};
-				var__main_isele = "0";
+				var__main_selection = "0";
 			}
 			;
 			return "";
@@ -275,7 +265,6 @@ namespace Telnorel
 		{
 			bool var__main_handled;
 			string var__main_selection;
-			string __main_functionreturnvalue;
 			try {
 			var__main_handled = false;
 			// Selector 1 has an upper limit of 1. Selectors 2 to 5 have an upper limit of 30. A
@@ -331,20 +320,16 @@ namespace Telnorel
 				var__main_selection = "0";
 			}
 			;
-			__main_functionreturnvalue = "";
+			return "";
 			} catch (Exception e1) {
 			ShowError(e1,"__main_zahlenbuttonplus_click");
-			__main_functionreturnvalue = "";
+			return "";
 			}
-			
-			
-			return __main_functionreturnvalue;
 		}
 		private string __main_listsms_click ()
 		{
 			bool var__main_handled;
 			string var__main_clickedindex;
-			string __main_functionreturnvalue;
 			try {
 			var__main_handled = false;
 			// LastClickedIndex is compared as text. Entries 1 and 2 toggle flags in place. Entries
@@ -358,17 +343,17 @@ namespace Telnorel
 						// The clicked item is fetched and its image swapped in place. Bitmap 1
 						// marks the off state and bitmap 2 the on state. Height and width are
 						// copied from the new bitmap so the size fits it.
-						__main_listitem.Value = (bControls._pictureListItem) ((object) (__main_listsms.GetItem((int) (__main_listsms.LastClickedIndex))));
+						__main_listitem.Value = (bControls._pictureListItem) __main_listsms.GetItem((int) (__main_listsms.LastClickedIndex));
 						__main_listitem.SetImageFromExisting((Image) (__main_imagelist[1]));
-						__main_listitem.ImageHeight = (int)(((double) (((Bitmap) (__main_imagelist[1])).Height)));
-						__main_listitem.ImageWidth = (int)(((double) (((Bitmap) (__main_imagelist[1])).Width)));
+						__main_listitem.ImageHeight = ((Bitmap) (__main_imagelist[1])).Height;
+						__main_listitem.ImageWidth = ((Bitmap) (__main_imagelist[1])).Width;
 					} else {
 						var__inidatei_smsaktiv = "1";
 						var__main_baenderung = "true";
-						__main_listitem.Value = (bControls._pictureListItem) ((object) (__main_listsms.GetItem((int) (__main_listsms.LastClickedIndex))));
+						__main_listitem.Value = (bControls._pictureListItem) __main_listsms.GetItem((int) (__main_listsms.LastClickedIndex));
 						__main_listitem.SetImageFromExisting((Image) (__main_imagelist[2]));
-						__main_listitem.ImageHeight = (int)(((double) (((Bitmap) (__main_imagelist[2])).Height)));
-						__main_listitem.ImageWidth = (int)(((double) (((Bitmap) (__main_imagelist[2])).Width)));
+						__main_listitem.ImageHeight = ((Bitmap) (__main_imagelist[2])).Height;
+						__main_listitem.ImageWidth = ((Bitmap) (__main_imagelist[2])).Width;
 					}
 					;
 					var__main_handled = true;
@@ -377,17 +362,17 @@ namespace Telnorel
 					if ((LCompareEqual (var__inidatei_smsalternative, "1"))) {
 						var__inidatei_smsalternative = "0";
 						var__main_baenderung = "true";
-						__main_listitem.Value = (bControls._pictureListItem) ((object) (__main_listsms.GetItem((int) (__main_listsms.LastClickedIndex))));
+						__main_listitem.Value = (bControls._pictureListItem) __main_listsms.GetItem((int) (__main_listsms.LastClickedIndex));
 						__main_listitem.SetImageFromExisting((Image) (__main_imagelist[1]));
-						__main_listitem.ImageHeight = (int)(((double) (((Bitmap) (__main_imagelist[1])).Height)));
-						__main_listitem.ImageWidth = (int)(((double) (((Bitmap) (__main_imagelist[1])).Width)));
+						__main_listitem.ImageHeight = ((Bitmap) (__main_imagelist[1])).Height;
+						__main_listitem.ImageWidth = ((Bitmap) (__main_imagelist[1])).Width;
 					} else {
 						var__inidatei_smsalternative = "1";
 						var__main_baenderung = "true";
-						__main_listitem.Value = (bControls._pictureListItem) ((object) (__main_listsms.GetItem((int) (__main_listsms.LastClickedIndex))));
+						__main_listitem.Value = (bControls._pictureListItem) __main_listsms.GetItem((int) (__main_listsms.LastClickedIndex));
 						__main_listitem.SetImageFromExisting((Image) (__main_imagelist[2]));
-						__main_listitem.ImageHeight = (int)(((double) (((Bitmap) (__main_imagelist[2])).Height)));
-						__main_listitem.ImageWidth = (int)(((double) (((Bitmap) (__main_imagelist[2])).Width)));
+						__main_listitem.ImageHeight = ((Bitmap) (__main_imagelist[2])).Height;
+						__main_listitem.ImageWidth = ((Bitmap) (__main_imagelist[2])).Width;
 					}
 					;
 					var__main_handled = true;
@@ -460,14 +445,11 @@ namespace Telnorel
 				var__main_clickedindex = "0";
 			}
 			;
-			__main_functionreturnvalue = "";
+			return "";
 			} catch (Exception e1) {
 			ShowError(e1,"__main_listsms_click");
-			__main_functionreturnvalue = "";
+			return "";
 			}
-			
-			
-			return __main_functionreturnvalue;
 		}
 		private string __main_sprache_update ()
 		{
@@ -475,16 +457,15 @@ namespace Telnorel
 			string var__main_filename = "";
 			double var__main_upper;
 			double var__main_loop;
-			string __main_functionreturnvalue;
 			try {
 			// Both lists are cleared first, so calling this again does not add the language
 			// entries a second time.
 			__main_listsprache.Clear();
 			((ArrayList) (htControls["__main_dirliste"])).Clear();
-			(this.Other.FileSearch("__main_dirliste",b4pdir,"VIBRO.*.LNG")).ToString(cul);
-			if (((double) (((ArrayList) (htControls["__main_dirliste"])).Count)) > 0) {
+			this.Other.FileSearch("__main_dirliste",b4pdir,"VIBRO.*.LNG");
+			if (((ArrayList) (htControls["__main_dirliste"])).Count > 0) {
 				var__main_index = "0";
-				var__main_upper = ((double) (((ArrayList) (htControls["__main_dirliste"])).Count)) - 1d;
+				var__main_upper = ((ArrayList) (htControls["__main_dirliste"])).Count - 1d;
 				var__main_loop = double.Parse (var__main_index, cul);
 				while (var__main_loop <= var__main_upper) {
 					var__main_filename = System.IO.Path.GetFileName(((ArrayList) (htControls["__main_dirliste"]))[(int) ((var__main_index == "") ? 0d : double.Parse (var__main_index, cul))].ToString());
@@ -492,7 +473,7 @@ namespace Telnorel
 					// ".LNG" (4 characters). Removing both leaves the language name, so
 					// "VIBRO.Deutsch.LNG" becomes "Deutsch".
 					var__main_filename = var__main_filename.Remove(0, 6);
-					var__main_filename = var__main_filename.Remove((int)(((double) (var__main_filename.Length)) - 4d),(int)(4));
+					var__main_filename = var__main_filename.Remove(var__main_filename.Length - 4, 4);
 					__main_additem("ListSprache",var__main_filename, "0", "12", "false", "10");
 					var__main_index = (var__main_loop = var__main_loop + 1d).ToString(cul);
 				}
@@ -502,14 +483,11 @@ namespace Telnorel
 			// The back entry is always added last, even when no language file is found. In that
 			// case it is the only item.
 			__main_additem("ListSprache",var__lang_allgbackbutton_text01, "0", "12", "false", "10");
-			__main_functionreturnvalue = "";
+			return "";
 			} catch (Exception e1) {
 			ShowError(e1,"__main_sprache_update");
-			__main_functionreturnvalue = "";
+			return "";
 			}
-			
-			
-			return __main_functionreturnvalue;
 		}
 		private string __main_profile2_click ()
 		{
@@ -585,10 +563,10 @@ namespace Telnorel
 		}
 		/// <summary>
 		/// All arguments are strings. An image index of "0" means no image, and an empty numeric
-		/// string counts as 0. bblod must read "true" or "false" in any letter case, or bool.Parse
+		/// string counts as 0. bbold must read "true" or "false" in any letter case, or bool.Parse
 		/// throws and the item is not added.
 		/// </summary>
-		private string __main_additem (string var__main_listname, string var__main_itemtext, string var__main_iimage, string var__main_ischriftsize, string var__main_bblod, string var__main_itextpadding)
+		private string __main_additem (string var__main_listname, string var__main_itemtext, string var__main_iimage, string var__main_ischriftsize, string var__main_bbold, string var__main_itextpadding)
 		{
 			try {
 			// The single shared list item is reset here, and its value is added at the end. Every
@@ -599,18 +577,18 @@ namespace Telnorel
 				__main_listitem.SetImageFromExisting((Image) (__main_imagelist[(int) ((var__main_iimage == "") ? 0d : double.Parse (var__main_iimage, cul))]));
 				// This centres the image vertically in the row. With an ItemHeight of 40 and a
 				// 16-pixel bitmap, ImageTop is 20 - 8 = 12.
-				__main_listitem.ImageTop = (int)((((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_listname,"main").ToLower(cul)])).ItemHeight)) / 2d) - (((double) (((Bitmap) (__main_imagelist[(int) ((var__main_iimage == "") ? 0d : double.Parse (var__main_iimage, cul))])).Height)) / 2d));
+				__main_listitem.ImageTop = (int)((((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_listname,"main").ToLower(cul)])).ItemHeight / 2d) - (((Bitmap) (__main_imagelist[(int) ((var__main_iimage == "") ? 0d : double.Parse (var__main_iimage, cul))])).Height / 2d));
 				// This places the image one and a half bitmap widths in from the right edge of the
 				// list. With a width of 240 and a 16-pixel bitmap, ImageLeft is 240 - 24 = 216.
-				__main_listitem.ImageLeft = (int)(((double) (((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_listname,"main").ToLower(cul)])).Width / fixX)) - (((Bitmap) (__main_imagelist[(int) ((var__main_iimage == "") ? 0d : double.Parse (var__main_iimage, cul))])).Width * (1.5)));
-				__main_listitem.ImageHeight = (int)(((double) (((Bitmap) (__main_imagelist[(int) ((var__main_iimage == "") ? 0d : double.Parse (var__main_iimage, cul))])).Height)));
-				__main_listitem.ImageWidth = (int)(((double) (((Bitmap) (__main_imagelist[(int) ((var__main_iimage == "") ? 0d : double.Parse (var__main_iimage, cul))])).Width)));
+				__main_listitem.ImageLeft = (int)((((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_listname,"main").ToLower(cul)])).Width / fixX) - (((Bitmap) (__main_imagelist[(int) ((var__main_iimage == "") ? 0d : double.Parse (var__main_iimage, cul))])).Width * (1.5)));
+				__main_listitem.ImageHeight = ((Bitmap) (__main_imagelist[(int) ((var__main_iimage == "") ? 0d : double.Parse (var__main_iimage, cul))])).Height;
+				__main_listitem.ImageWidth = ((Bitmap) (__main_imagelist[(int) ((var__main_iimage == "") ? 0d : double.Parse (var__main_iimage, cul))])).Width;
 			};
-			__main_listitem.SmoothChangeColor = bool.Parse((string) ("false".ToLower(cul)));
+			__main_listitem.SmoothChangeColor = false;
 			__main_listitem.BackColor1 = -1;
 			__main_listitem.ForeColor = (int)((var__main_cfontcolor2 == "") ? 0d : double.Parse (var__main_cfontcolor2, cul));
 			__main_listitem.FontSize = (float)((var__main_ischriftsize == "") ? 0d : double.Parse (var__main_ischriftsize, cul));
-			__main_listitem.SetFontStyle(bool.Parse(var__main_bblod.ToLower(cul)),false,false,false);
+			__main_listitem.SetFontStyle(bool.Parse(var__main_bbold.ToLower(cul)),false,false,false);
 			__main_listitem.TextPadding = (int)((var__main_itextpadding == "") ? 0d : double.Parse (var__main_itextpadding, cul));
 			((bControls.bList) (htControls["_" + Telnorel.Other.FixRuntimeControlName(var__main_listname,"main").ToLower(cul)])).Add((bControls._listItem) (__main_listitem.Value));
 			return "";
