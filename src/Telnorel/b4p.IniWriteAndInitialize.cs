@@ -50,18 +50,18 @@ namespace Telnorel
 					if (((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX + ((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Width / fixX <= 0)
 					{
 						((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_rechts, "main").ToLower(cul)]).Left = (int)(0 * fixX);
-						__main_timer1.Enabled = bool.Parse("false".ToLower(cul));
-						((int[])var__main_imovement)[0] = (int)(var__main_orginalsprungweite == "" ? 0 : double.Parse(var__main_orginalsprungweite, cul));
+						__main_timer1.Enabled = false;
+						var__main_imovement[0] = (int)(var__main_orginalsprungweite == "" ? 0 : double.Parse(var__main_orginalsprungweite, cul));
 					}
 					else
 					{
 						// Clamps the step so links never overshoots past the edge. Example: Left =
 						// 30, Width = 240 gives an edge of 270, so a step of 300 is cut to 270.
-						if (((int[])var__main_imovement)[0] > ((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX + ((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Width / fixX)
+						if (var__main_imovement[0] > ((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX + ((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Width / fixX)
 						{
-							((int[])var__main_imovement)[0] = (int)(((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX + ((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Width / fixX);
+							var__main_imovement[0] = (int)(((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX + ((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Width / fixX);
 						}
-						((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left = (int)((((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX - ((int[])var__main_imovement)[0]) * fixX);
+						((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left = (int)((((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX - var__main_imovement[0]) * fixX);
 						((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_rechts, "main").ToLower(cul)]).Left = (int)((((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX + ((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Width / fixX) * fixX);
 					}
 				}
@@ -71,24 +71,24 @@ namespace Telnorel
 					// the screen width so it sits just outside the visible area.
 					if (((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX >= 0)
 					{
-						__main_timer1.Enabled = bool.Parse("false".ToLower(cul));
+						__main_timer1.Enabled = false;
 						((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_rechts, "main").ToLower(cul)]).Left = (int)(Screen.PrimaryScreen.Bounds.Width / fixX * fixX);
 						((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left = (int)(0 * fixX);
-						((int[])var__main_imovement)[0] = (int)(var__main_orginalsprungweite == "" ? 0 : double.Parse(var__main_orginalsprungweite, cul));
+						var__main_imovement[0] = (int)(var__main_orginalsprungweite == "" ? 0 : double.Parse(var__main_orginalsprungweite, cul));
 					}
 					else
 					{
 						// Clamps the step to the remaining distance -Left. Example: Left = -50
 						// with a step of 80 gives a step of 50, so links lands exactly on 0.
-						if (((int[])var__main_imovement)[0] > 0 - ((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX)
+						if (var__main_imovement[0] > 0 - ((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX)
 						{
-							((int[])var__main_imovement)[0] = (int)(0 - ((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX);
+							var__main_imovement[0] = (int)(0 - ((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX);
 						}
-						((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left = (int)((((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX + ((int[])var__main_imovement)[0]) * fixX);
+						((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left = (int)((((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX + var__main_imovement[0]) * fixX);
 						((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_rechts, "main").ToLower(cul)]).Left = (int)((((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Left / fixX + ((bControls.bList)htControls["_" + Other.FixRuntimeControlName(var__main_control_links, "main").ToLower(cul)]).Width / fixX) * fixX);
 					}
 				}
-				((int[])var__main_imovement)[0] = (int)(((int[])var__main_imovement)[0] * .8);
+				var__main_imovement[0] = (int)(var__main_imovement[0] * .8);
 				// On each unfinished tick the step is multiplied by 0.8 and truncated. For example
 				// 100 becomes 80, then 64, then 51. Once it reaches 0 the panels stop moving even
 				// if the end test has not been met, so the animation stalls; the step is only
@@ -132,10 +132,10 @@ namespace Telnorel
 				// string is empty the top index is -1, the loop body never runs, and PHONEPATTERN=
 				// is written with no value. If the count is larger than the array, indexing
 				// throws.
-				double topS4 = (var__inidatei_phoneanzarray == "" ? 0 : double.Parse(var__inidatei_phoneanzarray, cul)) - 1;
-				for (double S4 = double.Parse(strIndex, cul); S4 <= topS4; S4 = S4 + 1)
+				double phoneTop = (var__inidatei_phoneanzarray == "" ? 0 : double.Parse(var__inidatei_phoneanzarray, cul)) - 1;
+				for (double phoneLoop = double.Parse(strIndex, cul); phoneLoop <= phoneTop; phoneLoop = phoneLoop + 1)
 				{
-					strInhalt += ((string[])var__inidatei_phonepattern)[(int)(strIndex == "" ? 0 : double.Parse(strIndex, cul))];
+					strInhalt += var__inidatei_phonepattern[(int)(strIndex == "" ? 0 : double.Parse(strIndex, cul))];
 					// A comma goes between items but not after the last one. For example, three
 					// entries give "a,b,c".
 					if ((strIndex == "" ? 0 : double.Parse(strIndex, cul)) < ((var__inidatei_phoneanzarray == "" ? 0 : double.Parse(var__inidatei_phoneanzarray, cul)) - 1))
@@ -143,10 +143,10 @@ namespace Telnorel
 						strInhalt += ",";
 					}
 
-					// The loop index is held both as the double S4 and as the string strIndex, and
-					// strIndex is the one used for the array index. The two must be advanced
-					// together.
-					strIndex = (S4 + 1).ToString(cul);
+					// The loop index is held both as the double phoneLoop and as the string
+					// strIndex, and strIndex is the one used for the array index. The two must be
+					// advanced together.
+					strIndex = (phoneLoop + 1).ToString(cul);
 				}
 				
 				strInhalt += "\r\n";
@@ -162,16 +162,16 @@ namespace Telnorel
 				strIndex = "0";
 				// This follows the same rule as PHONEPATTERN, with the entry count taken from
 				// var__inidatei_smsanzarray.
-				double topS5 = (var__inidatei_smsanzarray == "" ? 0 : double.Parse(var__inidatei_smsanzarray, cul)) - 1;
-				for (double S5 = double.Parse(strIndex, cul); S5 <= topS5; S5 = S5 + 1)
+				double smsTop = (var__inidatei_smsanzarray == "" ? 0 : double.Parse(var__inidatei_smsanzarray, cul)) - 1;
+				for (double smsLoop = double.Parse(strIndex, cul); smsLoop <= smsTop; smsLoop = smsLoop + 1)
 				{
-					strInhalt += ((string[])var__inidatei_smspattern)[(int)(strIndex == "" ? 0 : double.Parse(strIndex, cul))];
+					strInhalt += var__inidatei_smspattern[(int)(strIndex == "" ? 0 : double.Parse(strIndex, cul))];
 					if ((strIndex == "" ? 0 : double.Parse(strIndex, cul)) < ((var__inidatei_smsanzarray == "" ? 0 : double.Parse(var__inidatei_smsanzarray, cul)) - 1))
 					{
 						strInhalt += ",";
 					}
 
-					strIndex = (S5 + 1).ToString(cul);
+					strIndex = (smsLoop + 1).ToString(cul);
 				}
 				
 				strInhalt += "\r\n";
@@ -186,16 +186,16 @@ namespace Telnorel
 				strIndex = "0";
 				// This follows the same rule as PHONEPATTERN, with the entry count taken from
 				// var__inidatei_emailanzarray.
-				double topS6 = (var__inidatei_emailanzarray == "" ? 0 : double.Parse(var__inidatei_emailanzarray, cul)) - 1;
-				for (double S6 = double.Parse(strIndex, cul); S6 <= topS6; S6 = S6 + 1)
+				double emailTop = (var__inidatei_emailanzarray == "" ? 0 : double.Parse(var__inidatei_emailanzarray, cul)) - 1;
+				for (double emailLoop = double.Parse(strIndex, cul); emailLoop <= emailTop; emailLoop = emailLoop + 1)
 				{
-					strInhalt += ((string[])var__inidatei_emailpattern)[(int)(strIndex == "" ? 0 : double.Parse(strIndex, cul))];
+					strInhalt += var__inidatei_emailpattern[(int)(strIndex == "" ? 0 : double.Parse(strIndex, cul))];
 					if ((strIndex == "" ? 0 : double.Parse(strIndex, cul)) < ((var__inidatei_emailanzarray == "" ? 0 : double.Parse(var__inidatei_emailanzarray, cul)) - 1))
 					{
 						strInhalt += ",";
 					}
 
-					strIndex = (S6 + 1).ToString(cul);
+					strIndex = (emailLoop + 1).ToString(cul);
 				}
 				
 				strInhalt += "\r\n";
@@ -243,11 +243,11 @@ namespace Telnorel
 		{
 			try
 			{
-				bool func = false;
-				string select3_selection = var__main_izahlenauswahl;
+				bool handled = false;
+				string selection = var__main_izahlenauswahl;
 				while (true)
 				{
-					if (select3_selection == "1")
+					if (selection == "1")
 					{
 						// A value is stored, and the change flag set, only when the text differs
 						// from the value saved when the editor opened.
@@ -257,9 +257,9 @@ namespace Telnorel
 							var__inidatei_vibratornr = ((CEnhancedTextBox)htControls["__main_zahlentextbox"]).Text;
 							var__main_baenderung = "true";
 						}
-						func = true;
+						handled = true;
 					}
-					else if (select3_selection == "2")
+					else if (selection == "2")
 					{
 						if (!LCompareEqual(var__main_szahlentextboxsave, ((CEnhancedTextBox)htControls["__main_zahlentextbox"]).Text))
 						{
@@ -284,9 +284,9 @@ namespace Telnorel
 							}
 							var__main_baenderung = "true";
 						}
-						func = true;
+						handled = true;
 					}
-					else if (select3_selection == "3")
+					else if (selection == "3")
 					{
 						if (!LCompareEqual(var__main_szahlentextboxsave, ((CEnhancedTextBox)htControls["__main_zahlentextbox"]).Text))
 						{
@@ -307,9 +307,9 @@ namespace Telnorel
 							}
 							var__main_baenderung = "true";
 						}
-						func = true;
+						handled = true;
 					}
-					else if (select3_selection == "4")
+					else if (selection == "4")
 					{
 						if (!LCompareEqual(var__main_szahlentextboxsave, ((CEnhancedTextBox)htControls["__main_zahlentextbox"]).Text))
 						{
@@ -330,9 +330,9 @@ namespace Telnorel
 							}
 							var__main_baenderung = "true";
 						}
-						func = true;
+						handled = true;
 					}
-					else if (select3_selection == "5")
+					else if (selection == "5")
 					{
 						if (!LCompareEqual(var__main_szahlentextboxsave, ((CEnhancedTextBox)htControls["__main_zahlentextbox"]).Text))
 						{
@@ -353,15 +353,15 @@ namespace Telnorel
 							}
 							var__main_baenderung = "true";
 						}
-						func = true;
+						handled = true;
 					}
 					// The loop runs once at most: it breaks on any non-empty selection. An empty
 					// selection is changed to "0" and gives one more pass that matches no case.
-					if (func || select3_selection != "")
+					if (handled || selection != "")
 					{
 						break;
 					}
-					select3_selection = "0";
+					selection = "0";
 				}
 
 				// Setting the direction to "false" and the profile choice to "0" makes the slide
@@ -445,8 +445,8 @@ namespace Telnorel
 			__main_timer2.Interval = 500;
 			__main_timer2.AddEvents();
 			htControls.Add("__main_timer2", __main_timer2);
-			// timer1 drives the panel slide through __main_timer1_tick. It starts disabled and
-			// ticks every 500 ms once it is enabled.
+			// timer1 drives the panel slide through __main_timer1_tick. It starts disabled;
+			// __main_bewegeanzeige sets its interval to 30 ms before enabling it.
 			__main_timer1 = new CEnhancedTimer(this);
 			__main_timer1.name = "__main_timer1";
 			__main_timer1.Enabled = false;
