@@ -110,17 +110,16 @@ namespace Telnorel {
                 // The interface has to exist before the movement step is read and the form is
                 // shown.
                 this.__main_createoberflaeche();
-                ((int[])var__main_imovement)[0] = (int)(var__main_orginalsprungweite == "" ? 0d : Convert.ToDouble(var__main_orginalsprungweite, cul));
+                var__main_imovement[0] = (int)(var__main_orginalsprungweite == "" ? 0d : Convert.ToDouble(var__main_orginalsprungweite, cul));
                 // The change flag starts as "false" after loading, so only user edits mark the
                 // settings as changed.
                 var__main_baenderung = ("false");
                 __main_frmmain.show();
-                // The prompt appears only while the first-start flag is "0". A result of 6 is
-                // DialogResult.Yes, and only then is the flag set to "1" and written, so answering
-                // No shows the prompt again on the next start.
+                // The prompt appears only while the first-start flag is "0". Only Yes sets the flag
+                // to "1" and writes it, so answering No shows the prompt again on the next start.
                 if (LCompareEqual(var__inidatei_firststart, "0"))
                 {
-                    if (Convert.ToString((int)System.Windows.Forms.MessageBox.Show(var__lang_firststart_text01, "VibroCFG", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1), cul) == "6")
+                    if (System.Windows.Forms.MessageBox.Show(var__lang_firststart_text01, "VibroCFG", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                     {
                         var__inidatei_firststart = ("1");
                         this.__inidatei_iniwrite();
@@ -212,19 +211,19 @@ namespace Telnorel {
                             // The row is wrapped in the shared list item so its icon can be
                             // swapped. Image 1 marks the off state and image 2 the on state, and
                             // their sizes are copied so the row matches the new picture.
-                            __main_listitem.Value = (bControls._pictureListItem)(object)__main_listemail.GetItem((int)(__main_listemail.LastClickedIndex));
+                            __main_listitem.Value = (bControls._pictureListItem)__main_listemail.GetItem((int)(__main_listemail.LastClickedIndex));
                             __main_listitem.SetImageFromExisting((System.Drawing.Image)(__main_imagelist[1]));
-                            __main_listitem.ImageHeight = (int)(((System.Drawing.Bitmap)(__main_imagelist[1])).Height);
-                            __main_listitem.ImageWidth = (int)(((System.Drawing.Bitmap)(__main_imagelist[1])).Width);
+                            __main_listitem.ImageHeight = ((System.Drawing.Bitmap)(__main_imagelist[1])).Height;
+                            __main_listitem.ImageWidth = ((System.Drawing.Bitmap)(__main_imagelist[1])).Width;
                         }
                         else
                         {
                             var__inidatei_emailaktiv = ("1");
                             var__main_baenderung = ("true");
-                            __main_listitem.Value = (bControls._pictureListItem)(object)__main_listemail.GetItem((int)(__main_listemail.LastClickedIndex));
+                            __main_listitem.Value = (bControls._pictureListItem)__main_listemail.GetItem((int)(__main_listemail.LastClickedIndex));
                             __main_listitem.SetImageFromExisting((System.Drawing.Image)(__main_imagelist[2]));
-                            __main_listitem.ImageHeight = (int)(((System.Drawing.Bitmap)(__main_imagelist[2])).Height);
-                            __main_listitem.ImageWidth = (int)(((System.Drawing.Bitmap)(__main_imagelist[2])).Width);
+                            __main_listitem.ImageHeight = ((System.Drawing.Bitmap)(__main_imagelist[2])).Height;
+                            __main_listitem.ImageWidth = ((System.Drawing.Bitmap)(__main_imagelist[2])).Width;
                         };
                         varSwitchFlag1 = true;
                     }
@@ -396,17 +395,17 @@ namespace Telnorel {
                     // "100,50,200,50" passes with 4 parts.
                     var__main_spattern = (((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text.Split("," .ToCharArray()));
                     // A single value has no partner, so fewer than two parts is an error.
-                    if ((((System.Array)(var__main_spattern)).GetLength(0) < 2))
+                    if ((var__main_spattern.GetLength(0) < 2))
                     {
-                        Convert.ToString((int)System.Windows.Forms.MessageBox.Show(var__lang_allgpattern_error01, "VibroCFG", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1), cul);
+                        System.Windows.Forms.MessageBox.Show(var__lang_allgpattern_error01, "VibroCFG", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                         var__main_iprueffehlermeldung = "true";
                         ((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Focus();
                     };
                     // The count check runs even after the previous one failed. One bad input can
                     // therefore raise several messages in a row, and each one sets the error flag.
-                    if ((Convert.ToString((((System.Array)(var__main_spattern)).GetLength(0) % 2), cul) != "0"))
+                    if ((Convert.ToString((var__main_spattern.GetLength(0) % 2), cul) != "0"))
                     {
-                        Convert.ToString((int)System.Windows.Forms.MessageBox.Show(var__lang_allgpattern_error02, "VibroCFG", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1), cul);
+                        System.Windows.Forms.MessageBox.Show(var__lang_allgpattern_error02, "VibroCFG", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                         var__main_iprueffehlermeldung = "true";
                         ((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Focus();
                     };
@@ -414,19 +413,19 @@ namespace Telnorel {
                     // The loop runs once per part. The double counter only counts down to 0, while
                     // the string index counts up from "0", so parts are read in order from first
                     // to last.
-                    var varStartValue1 = (((System.Array)(var__main_spattern)).GetLength(0) - 1);
+                    var varStartValue1 = (var__main_spattern.GetLength(0) - 1);
                     double varEndValue1 = (Convert.ToDouble(var__main_i, cul));
                     if (varStartValue1 >= varEndValue1) {
                         for(System.Double varIteratorValue1 = varStartValue1; varIteratorValue1 >= varEndValue1; varIteratorValue1 -= 1)
                         {
                             {
-                                var__main_hi = ((string[])var__main_spattern)[(int)(var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul))];
+                                var__main_hi = var__main_spattern[(int)(var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul))];
                                 // Every part must be numeric, and an empty part between two commas
                                 // also fails here. The message shows the position counted from 1,
                                 // so the third part is reported as "3".
                                 if ((Other.IsNumber(var__main_hi == null ? "" : var__main_hi) == "false"))
                                 {
-                                    Convert.ToString((int)System.Windows.Forms.MessageBox.Show(var__lang_allgpattern_error03 + " " + Convert.ToString((var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul)) + 1, cul) + " " + var__lang_allgpattern_error04, "VibroCFG", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1), cul);
+                                    System.Windows.Forms.MessageBox.Show(var__lang_allgpattern_error03 + " " + Convert.ToString((var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul)) + 1, cul) + " " + var__lang_allgpattern_error04, "VibroCFG", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                     var__main_iprueffehlermeldung = "true";
                                     ((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Focus();
                                 };
@@ -439,7 +438,7 @@ namespace Telnorel {
                 }
                 else
                 {
-                    Convert.ToString((int)System.Windows.Forms.MessageBox.Show(var__lang_allgpattern_error05, "VibroCFG", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1), cul);
+                    System.Windows.Forms.MessageBox.Show(var__lang_allgpattern_error05, "VibroCFG", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     var__main_iprueffehlermeldung = ("true");
                 };
                 // The pattern is stored and the view moved back only when no check above set the
@@ -458,19 +457,19 @@ namespace Telnorel {
                             // the array from the checks, and its part count is kept next to it as
                             // a string.
                             var__inidatei_phonepattern = (((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text.Split("," .ToCharArray()));
-                            var__inidatei_phoneanzarray = Convert.ToString(((System.Array)(var__inidatei_phonepattern)).GetLength(0), cul);
+                            var__inidatei_phoneanzarray = Convert.ToString(var__inidatei_phonepattern.GetLength(0), cul);
                             varSwitchFlag1 = true;
                         }
                         else if (varSwitchExpr1 == "2")
                         {
                             var__inidatei_smspattern = (((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text.Split("," .ToCharArray()));
-                            var__inidatei_smsanzarray = Convert.ToString(((System.Array)(var__inidatei_smspattern)).GetLength(0), cul);
+                            var__inidatei_smsanzarray = Convert.ToString(var__inidatei_smspattern.GetLength(0), cul);
                             varSwitchFlag1 = true;
                         }
                         else if (varSwitchExpr1 == "3")
                         {
                             var__inidatei_emailpattern = (((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text.Split("," .ToCharArray()));
-                            var__inidatei_emailanzarray = Convert.ToString(((System.Array)(var__inidatei_emailpattern)).GetLength(0), cul);
+                            var__inidatei_emailanzarray = Convert.ToString(var__inidatei_emailpattern.GetLength(0), cul);
                             varSwitchFlag1 = true;
                         };
                         if (varSwitchFlag1 || (varSwitchExpr1 != ""))
@@ -493,9 +492,6 @@ namespace Telnorel {
         {
             string var__main_i = "";
             string var__main_sausgabe = "";
-            string var__main_hi = "";
-            string var__main_hio = "";
-            string var__main_siphone = "";
             try
             {
                 bool varSwitchFlag1 = false;
@@ -506,12 +502,12 @@ namespace Telnorel {
                 while (true) {
                     if (varSwitchExpr1 == "1")
                     {
-                        var__main_siphone = ("");
+                        var__main_sausgabe = ("");
                         var__main_i = ("0");
                         // The stored array is joined back into comma-separated text. A comma goes
                         // after every part except the last, so a 3-part array gives "a,b,c" with
                         // no trailing comma.
-                        var varStartValue1 = (((System.Array)(var__inidatei_phonepattern)).GetLength(0) - 1);
+                        var varStartValue1 = (var__inidatei_phonepattern.GetLength(0) - 1);
                         double varEndValue1 = (Convert.ToDouble(var__main_i, cul));
                         // An empty array gives a start of -1, which skips the loop and leaves the
                         // text box empty.
@@ -521,10 +517,10 @@ namespace Telnorel {
                                 {
                                     // A null entry is written as an empty string, which still
                                     // takes its place between commas.
-                                    var__main_siphone = var__main_siphone + ((var__main_hi = ((string[])var__inidatei_phonepattern)[(int)(var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul))]) == null ? "" : var__main_hi);
-                                    if (((var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul)) < (((System.Array)(var__inidatei_phonepattern)).GetLength(0) - 1)))
+                                    var__main_sausgabe = var__main_sausgabe + (var__inidatei_phonepattern[(int)(var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul))] ?? "");
+                                    if (((var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul)) < (var__inidatei_phonepattern.GetLength(0) - 1)))
                                     {
-                                        var__main_siphone = var__main_siphone + ",";
+                                        var__main_sausgabe = var__main_sausgabe + ",";
                                     };
                                     if (var__main_i == "")
                                         var__main_i = "0";
@@ -532,22 +528,22 @@ namespace Telnorel {
                                 }
                             }
                         }
-                        ((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text = var__main_siphone;
-                        var__main_spatterntextboxsave = var__main_siphone;
+                        ((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text = var__main_sausgabe;
+                        var__main_spatterntextboxsave = var__main_sausgabe;
                         varSwitchFlag1 = true;
                     }
                     else if (varSwitchExpr1 == "2")
                     {
                         var__main_sausgabe = ("");
                         var__main_i = ("0");
-                        var varStartValue1 = (((System.Array)(var__inidatei_smspattern)).GetLength(0) - 1);
+                        var varStartValue1 = (var__inidatei_smspattern.GetLength(0) - 1);
                         double varEndValue1 = (Convert.ToDouble(var__main_i, cul));
                         if (varStartValue1 >= varEndValue1) {
                             for(System.Double varIteratorValue1 = varStartValue1; varIteratorValue1 >= varEndValue1; varIteratorValue1 -= 1)
                             {
                                 {
-                                    var__main_sausgabe = var__main_sausgabe + ((var__main_hi = ((string[])var__inidatei_smspattern)[(int)(var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul))]) == null ? "" : var__main_hi);
-                                    if (((var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul)) < (((System.Array)(var__inidatei_smspattern)).GetLength(0) - 1)))
+                                    var__main_sausgabe = var__main_sausgabe + (var__inidatei_smspattern[(int)(var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul))] ?? "");
+                                    if (((var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul)) < (var__inidatei_smspattern.GetLength(0) - 1)))
                                     {
                                         var__main_sausgabe = var__main_sausgabe + ",";
                                     };
@@ -565,14 +561,14 @@ namespace Telnorel {
                     {
                         var__main_sausgabe = ("");
                         var__main_i = ("0");
-                        var varStartValue1 = (((System.Array)(var__inidatei_emailpattern)).GetLength(0) - 1);
+                        var varStartValue1 = (var__inidatei_emailpattern.GetLength(0) - 1);
                         double varEndValue1 = (Convert.ToDouble(var__main_i, cul));
                         if (varStartValue1 >= varEndValue1) {
                             for(System.Double varIteratorValue1 = varStartValue1; varIteratorValue1 >= varEndValue1; varIteratorValue1 -= 1)
                             {
                                 {
-                                    var__main_sausgabe = var__main_sausgabe + ((var__main_hio = ((string[])var__inidatei_emailpattern)[(int)(var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul))]) == null ? "" : var__main_hio);
-                                    if (((var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul)) < (((System.Array)(var__inidatei_emailpattern)).GetLength(0) - 1)))
+                                    var__main_sausgabe = var__main_sausgabe + (var__inidatei_emailpattern[(int)(var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul))] ?? "");
+                                    if (((var__main_i == "" ? 0d : Convert.ToDouble(var__main_i, cul)) < (var__inidatei_emailpattern.GetLength(0) - 1)))
                                     {
                                         var__main_sausgabe = var__main_sausgabe + ",";
                                     };
