@@ -571,7 +571,7 @@ namespace Telnorel {
                 this.__main_timer2.Interval =
                     30;
                 this.__main_timer2.Enabled =
-                    bool.Parse("true".ToLower(cul));
+                    true;
                 return "";
             }
             catch (System.Exception exc_vBas)

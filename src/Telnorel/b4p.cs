@@ -352,8 +352,7 @@ namespace Telnorel
     try {
     // Starts the slide animation: timer1 ticks every 30 ms while the lists move.
     __main_timer1.Interval = 30 ;
-    // Parsing "true" always yields true; the timer is simply enabled.
-    __main_timer1.Enabled = bool.Parse("true".ToLower(cul)) ;
+    __main_timer1.Enabled = true ;
     return "";
     }
     catch (Exception ee) { ShowError(ee, "__main_bewegeanzeige"); return ""; }
@@ -362,7 +361,6 @@ namespace Telnorel
     private string __main_listphone_click()
     {
     try {
-    bool switchUniqueFlag = false;
     // LastClickedIndex is compared as text, so cases are string literals; rows not listed,
     // including index 0, fall to default and do nothing.
     switch (__main_listphone.LastClickedIndex.ToString(cul))
@@ -393,7 +391,6 @@ namespace Telnorel
       __main_listitem.ImageHeight = ((System.Drawing.Bitmap) __main_imagelist[2]).Height ;
       __main_listitem.ImageWidth = ((System.Drawing.Bitmap) __main_imagelist[2]).Width ;
 		}
-      switchUniqueFlag=true;
      break;
      }
     case "2":
@@ -412,7 +409,6 @@ namespace Telnorel
       // Pattern and Profile pages go through __main_bewegeanzeige2, while list-to-list moves use
       // __main_bewegeanzeige.
       __main_bewegeanzeige2();
-      switchUniqueFlag=true;
      break;
      }
     case "3":
@@ -430,7 +426,6 @@ namespace Telnorel
       var__main_control_links = "ListPhone" ;
       var__main_control_rechts = "Profile" ;
       __main_bewegeanzeige2();
-      switchUniqueFlag=true;
      break;
      }
     case "4":
@@ -440,7 +435,6 @@ namespace Telnorel
       var__main_control_links = "ListHaupt" ;
       var__main_control_rechts = "ListPhone" ;
       __main_bewegeanzeige();
-      switchUniqueFlag=true;
      break;
      }
     default:
@@ -457,7 +451,6 @@ namespace Telnorel
     private string __main_listadvance_click()
     {
     try {
-    bool switchUniqueFlag = false;
     switch (__main_listadvance.LastClickedIndex.ToString(cul))
     {
     case "1":
@@ -471,7 +464,6 @@ namespace Telnorel
       var__main_control_links = "ListAdvance" ;
       var__main_control_rechts = "Zahlen" ;
       __main_bewegeanzeige2();
-      switchUniqueFlag=true;
      break;
      }
     case "2":
@@ -482,7 +474,6 @@ namespace Telnorel
       var__main_control_links = "ListAdvance" ;
       var__main_control_rechts = "ListSprache" ;
       __main_bewegeanzeige();
-      switchUniqueFlag=true;
      break;
      }
     case "3":
@@ -492,7 +483,6 @@ namespace Telnorel
       var__main_control_links = "ListHaupt" ;
       var__main_control_rechts = "ListAdvance" ;
       __main_bewegeanzeige();
-      switchUniqueFlag=true;
      break;
      }
     default:
